@@ -1,0 +1,512 @@
+using System;
+using System.Drawing;
+using System.Collections;
+using System.Windows.Forms;
+using System.IO;
+using System.Net;
+using System.Diagnostics;
+using System.Xml;
+using System.Xml.Serialization;
+
+namespace ThumbTackNS
+{
+	/// <summary>
+	/// Summary description for ThumbTack
+	/// </summary>
+	public partial class ThumbTack : System.Windows.Forms.Form
+	{
+		//////////////////////////////////////////////////////////////////////////
+		#region SLIDE_SHOW_GENERETIONZ
+		//this method while create all the Slide html surfers!...
+			void generateAllTheSlidePagez(ArrayList fileInfozIn, ArrayList titlezIn, ArrayList commentzIn, ArrayList exifDataStringzIn)
+		{
+			object[] fileInfozArray = fileInfozIn.ToArray();
+			object[] titlezArray = titlezIn.ToArray();
+			object[] commentzArray = commentzIn.ToArray();
+			object[] exifDataStringzArray = exifDataStringzIn.ToArray();
+
+			string title = "";
+			string description = "";
+			string exifData = "";
+
+			bool useCustomNames=true;
+	
+
+			for(int i=0; i<fileInfozIn.Count; i++)
+			{
+				string prevSlideName="";
+				string nextSlideName="";
+
+				try
+				{
+					title = WebUtility.HtmlEncode((string)titlezArray[i]);
+					description = WebUtility.HtmlEncode((string)commentzArray[i]);
+				}
+				catch(Exception ae)
+				{}
+
+				if(obtainEXIFData)
+					try
+					{
+						exifData = WebUtility.HtmlEncode((string)exifDataStringzArray[i]);
+					}
+					catch(Exception ae)
+					{}
+
+				if(i>=1)
+					prevSlideName = ((FileInfo)fileInfozArray[i-1]).Name.Substring(0, ((FileInfo)fileInfozArray[i-1]).Name.Length-4);
+
+				string picName = ((FileInfo)fileInfozArray[i]).Name;
+				string picNameMainPart = picName.Substring(0, picName.Length-4);
+				string picNameExtension = picName.Substring(picName.Length-4, 4);
+				string picNameNew = picNameMainPart + "TT" + picNameExtension;
+
+				string htmlNamePart = picNameMainPart + textBoxPageExtension.Text;
+
+				string picCaption = ((FileInfo)fileInfozArray[i]).Name;
+
+				if(showFileNamesOnSlides)
+				{
+					if(!showFileExtensionOnSlides)
+						picCaption = picName.Substring(0, picName.Length-4);
+				}
+				else
+					picCaption = "";
+
+				picCaption = WebUtility.HtmlEncode(picCaption);
+                
+				if(i!= numPics-1)
+					nextSlideName = ((FileInfo)fileInfozArray[i+1]).Name.Substring(0, ((FileInfo)fileInfozArray[i+1]).Name.Length-4);
+
+				string picDate = ((FileInfo)fileInfozArray[i]).LastWriteTime.ToString();
+
+				double pageNumber = (i/numPicsPerPage);
+				double pageNumberRounded = Math.Round(pageNumber, 0);
+				string actualPageNumber = pageNumberRounded.ToString();
+
+				if(actualPageNumber.Equals("0"))
+					actualPageNumber="";
+
+				/////////////
+				string fileString = "<html>";
+				if(obtainEXIFData)
+					fileString = fileString + "<head><STYLE>.popup1{COLOR: #9F141A;CURSOR: help;TEXT-DECORATION: none}</STYLE></head>";
+		
+				if(useBackgroundPicture && useBackgroundPictureOnSlides)
+				{
+					if(checkBoxUseMyOwnBackground.Checked)
+						fileString = fileString + "<body bgcolor=\"" + backgroundColorHex + "\" background=\"../" + backgroundPicNameForHTML + "\">";
+					else
+						fileString = fileString + "<body bgcolor=\"" + backgroundColorHex + "\" background=\"../" + comboBoxBackgroundChooser.SelectedItem + ".JPG\">";
+				}
+				else
+					fileString = fileString + "<body bgcolor=\"" + backgroundColorHex + "\">";
+
+				if((i==0)&&(numPics==1))
+				{
+					if(isASlideShow)
+						fileString = fileString + "<META HTTP-EQUIV=Refresh CONTENT=\"" + refreshRate + "; URL=" + nextSlideName + pageExtension + "\">";
+
+					fileString = fileString + "<p align=\"center\"><img border=\"0\" src=\"../gifs/" + disabledPreviousIcon + ".gif\">&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp<a href=\"../" + pageNames + pageExtension + "\"><img border=\"0\" src=\"../gifs/" + homeIcon + ".gif\" ></a>&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp<img border=\"0\" src=\"../gifs/" + disabledNextIcon + ".gif\"></p>";
+					if(useCustomNames)
+						fileString = fileString + "<p align=\"center\"><font face=\"" + textFont.Name + "\" size=\"5\" color=\"" + fontColorHex + "\">" + title + "</font></p>";
+
+					fileString = fileString + "<p align=\"center\"><font face=\"" + textFont.Name + "\" size=\"2\" color=\"" + fontColorHex + "\">" + picCaption + "</font></p>";
+					if(addDateToSlides)
+						fileString = fileString + "<p align=\"center\"><font face=\"" + textFont.Name + "\" size=\"2\" color=\"" + fontColorHex + "\">" + picDate + "</font></p>";
+				}
+				else if(i==0)
+				{
+					if(isASlideShow)
+						fileString = fileString + "<META HTTP-EQUIV=Refresh CONTENT=\"" + refreshRate + "; URL=" + nextSlideName + pageExtension + "\">";
+
+					fileString = fileString + "<p align=\"center\"><img border=\"0\" src=\"../gifs/" + disabledPreviousIcon + ".gif\">&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp<a href=\"../" + pageNames + pageExtension + "\"><img border=\"0\" src=\"../gifs/" + homeIcon + ".gif\" ></a>&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp<a href=\"" + nextSlideName + pageExtension + "\"><img border=\"0\" src=\"../gifs/" + nextIcon + ".gif\"></a></p>";
+					if(useCustomNames)
+						fileString = fileString + "<p align=\"center\"><font face=\"" + textFont.Name + "\" size=\"5\" color=\"" + fontColorHex + "\">" + title + "</font></p>";
+
+					fileString = fileString + "<p align=\"center\"><font face=\"" + textFont.Name + "\" size=\"2\" color=\"" + fontColorHex + "\">" + picCaption + "</font></p>";
+					if(addDateToSlides)
+						fileString = fileString + "<p align=\"center\"><font face=\"" + textFont.Name + "\" size=\"2\" color=\"" + fontColorHex + "\">" + picDate + "</font></p>";
+				}
+				else if(numPics==(i+1))
+				{
+					fileString = fileString + "<p align=\"center\"><a href=\"" + prevSlideName + pageExtension + "\"><img border=\"0\" src=\"../gifs/" + previousIcon + ".gif\"></a>&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp<a href=\"../" + pageNames + "" + actualPageNumber + pageExtension + "\"><img border=\"0\" src=\"../gifs/" + homeIcon + ".gif\" ></a>&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp<img border=\"0\" src=\"../gifs/" + disabledNextIcon + ".gif\"></p>";
+					if(useCustomNames)
+						fileString = fileString + "<p align=\"center\"><font face=\"" + textFont.Name + "\" size=\"5\" color=\"" + fontColorHex + "\">" + title + "</font></p>";
+
+					fileString = fileString + "<p align=\"center\"><font face=\"" + textFont.Name + "\" size=\"2\" color=\"" + fontColorHex + "\">" + picCaption + "</font></p>";
+					if(addDateToSlides)
+						fileString = fileString + "<p align=\"center\"><font face=\"" + textFont.Name + "\" size=\"2\" color=\"" + fontColorHex + "\">" + picDate + "</font></p>";
+				}
+				else
+				{
+					if(isASlideShow)
+						fileString = fileString + "<META HTTP-EQUIV=Refresh CONTENT=\"" + refreshRate + "; URL=" + nextSlideName + pageExtension + "\">";
+
+					fileString = fileString + "<p align=\"center\"><a href=\"" + prevSlideName + pageExtension + "\"><img border=\"0\" src=\"../gifs/" + previousIcon + ".gif\"></a>&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp<a href=\"../" + pageNames + "" + actualPageNumber + pageExtension + "\"><img border=\"0\" src=\"../gifs/" + homeIcon + ".gif\" ></a>&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp<a href=\"" + nextSlideName + pageExtension + "\"><img border=\"0\" src=\"../gifs/" + nextIcon + ".gif\"></a></p>";
+					if(useCustomNames)
+						fileString = fileString + "<p align=\"center\"><font face=\"" + textFont.Name + "\" size=\"5\" color=\"" + fontColorHex + "\">" + title + "</font></p>";
+
+					fileString = fileString + "<p align=\"center\"><font face=\"" + textFont.Name + "\" size=\"2\" color=\"" + fontColorHex + "\">" + picCaption + "</font></p>";
+					if(addDateToSlides)
+						fileString = fileString + "<p align=\"center\"><font face=\"" + textFont.Name + "\" size=\"2\" color=\"" + fontColorHex + "\">" + picDate + "</font></p>";
+				}
+
+				if(obtainEXIFData)
+					fileString = fileString + "<p align=\"center\"><SPAN title= \"" + exifData + "\" class=\"popup\"><img border=\"" + imageBorderSize + "\" src=\"" + picNameNew + "\" ></SPAN></p>";
+				else
+					fileString = fileString + "<p align=\"center\"><img border=\"" + imageBorderSize + "\" src=\"" + picNameNew + "\" ></p>";
+
+				if(useCustomNames)
+					fileString = fileString + "<p align=\"center\"><font face=\"" + textFont.Name + "\" size=\"4\" color=\"" + fontColorHex + "\">" + description + "</font></p>";
+
+				fileString = fileString + "<p align=\"right\"><a href=\"http://www.photo-albums.example\"><img border=\"0\" src=\"../thumbTack.gif\"></a></p>";
+				fileString = fileString + "</body></html>";
+				////////////////
+				FileInfo infox = new FileInfo(destinationString + "/slides/" + htmlNamePart);
+				StreamWriter qw = infox.CreateText();
+				qw.Write(fileString);
+				qw.Close();
+			}
+		}
+		#endregion
+		///////////////////////////////////////////////////////////////////////////
+
+		//this Method creates the indexz or main pagez!....
+		void calculateAndCreateProperPages()
+		{
+			int beginningOfThisCrazyLoop=0;
+			int pageNumber=0;
+			remainingPics = numPics%numPicsPerPage;
+			buttonCheckItOut.Enabled=true;
+
+			for(int i=0; i<numberOfWholePages; i++)
+			{
+				generateAnIndexPage(beginningOfThisCrazyLoop, tableColumns, tableRows, pageNumber, false);
+				beginningOfThisCrazyLoop+=tableColumns*tableRows;
+				pageNumber++;
+			}
+
+			if(remainingPics!=0)
+            {
+                generateAnIndexPage(beginningOfThisCrazyLoop, tableColumns, tableRows, pageNumber, true);
+            }
+
+            progressBar1.Value=0;
+			buttonCheckItOut.Enabled=true;
+
+			textBoxAddressBar.Text = destinationString + "/" + pageNames + pageExtension;
+
+			Object O = new Object();
+			Object O2 = new Object();
+			tabs.SelectedIndex = 4;
+			this.MaximumSize = new System.Drawing.Size(4342,2134);
+			this.MaximizeBox = true;
+			this.FormBorderStyle = FormBorderStyle.Sizable;
+			setBrowserPage(destinationString + "/" + pageNames + pageExtension);
+			
+			if (isDemoVersion)
+				MessageBox.Show("Now to save your Album simply click 'Add To Album'. \r - Then create a new category from the dialog box, give your Album a name, and you're done. \r\rOr you can redesign your album on the 1, 2, or 3 Tabs and 'Generate' it again before saving!", "Add an Album", MessageBoxButtons.OK, MessageBoxIcon.Information);
+					
+			if(starterThread.IsAlive)//thread that spins away building the pages
+				starterThread.Abort();
+		}
+
+		#region Update Pagez
+		void setBrowserPage(string address)
+		{
+			try
+			{
+				axWebBrowser1.Navigate(address, ref oZero, ref oEmptyString, ref oEmptyString, ref oEmptyString);
+                axWebBrowser1.Refresh();
+			}
+			catch(Exception hg)
+			{
+                
+			}
+		}
+
+
+		private void checkBoxMaxSize_CheckedChanged(object sender, System.EventArgs e)
+		{
+			maxSizeEnabled = checkBoxMaxSize.Checked;
+			maintainThumbRatio = checkBoxMaintRatio.Checked;
+
+			if(maxSizeEnabled)
+			{
+				textBoxMaxSizeWidth.Enabled = true;
+				if(checkBoxMaintRatio.Checked)
+                    textBoxMaxSizeHeight.Enabled = false;
+				else
+                    textBoxMaxSizeHeight.Enabled = true;
+			}
+			else
+			{
+				textBoxMaxSizeWidth.Enabled = false;
+				textBoxMaxSizeHeight.Enabled = false;
+			}
+
+		}
+
+		private void checkBoxMaintRatio_CheckedChanged(object sender, System.EventArgs e)
+		{
+			maintainThumbRatio = checkBoxMaintRatio.Checked;
+			if(maintainThumbRatio)
+			{
+				try
+				{
+					int height = (int)((int.Parse(textBoxMaxSizeWidth.Text))/1.3333);
+					textBoxMaxSizeHeight.Text = height.ToString(); 
+
+					int height2 = (int)((int.Parse(textBoxThumbSizeWidth.Text))/1.3333);
+					textBoxThumbSizeHeight.Text = height2.ToString(); 
+
+				}
+				catch(Exception ai)
+				{}
+
+				textBoxThumbSizeHeight.Enabled = false;
+				textBoxMaxSizeHeight.Enabled = false;
+			}
+			else
+			{
+				textBoxThumbSizeHeight.Enabled = true;
+				maxSizeEnabled = checkBoxMaxSize.Checked;
+				if(maxSizeEnabled)
+                    textBoxMaxSizeHeight.Enabled = true;
+			}
+		}
+
+
+		private void buttonFont_Click(object sender, System.EventArgs e)
+		{
+			if(fontDialog1.ShowDialog() == DialogResult.OK)
+			{
+				try
+				{
+					Font newFont = new Font(fontDialog1.Font.FontFamily, fontDialog1.Font.Size/3);
+					labelFontPreview.Font = newFont;
+				}
+				catch(Exception bb)
+				{
+					Font defFont = new Font("MS Sans Serif", 3);
+					labelFontPreview.Font = defFont;
+				}
+
+			}
+		}
+
+		private void buttonBackgroundColor_Click(object sender, System.EventArgs e)
+		{
+			if(colorDialog1.ShowDialog() == DialogResult.OK)
+			{
+				pageBackgroundColor = colorDialog1.Color;
+				backgroundColorHex = System.Drawing.ColorTranslator.ToHtml(pageBackgroundColor);
+				panelBackground.BackColor = pageBackgroundColor;
+
+				if(checkBoxTransparent.Checked)
+					panelTableBackground.BackColor = pageBackgroundColor;
+			}
+		}
+
+		private void buttonFrameColor_Click(object sender, System.EventArgs e)
+		{
+			if(colorDialog2.ShowDialog() == DialogResult.OK)
+			{
+				tableBorderColor = colorDialog2.Color;
+				tableBorderColorHex = System.Drawing.ColorTranslator.ToHtml(tableBorderColor);
+				panelTableBorder.BackColor = tableBorderColor;
+			}
+		}
+
+		private void buttonTextColor_Click(object sender, System.EventArgs e)
+		{
+			if(colorDialog3.ShowDialog() == DialogResult.OK)
+			{
+				fontColor = colorDialog3.Color;
+				fontColorHex = System.Drawing.ColorTranslator.ToHtml(fontColor);
+				labelFontPreview.ForeColor = fontColor;
+			}
+		}
+
+		private void buttonTableBackground_Click(object sender, System.EventArgs e)
+		{
+			if(colorDialog4.ShowDialog() == DialogResult.OK)
+			{
+				tableBackgroundColor = colorDialog4.Color;
+				tableBackgroundColorHex = System.Drawing.ColorTranslator.ToHtml(tableBackgroundColor);
+				if(!checkBoxTransparent.Checked)
+					panelTableBackground.BackColor = tableBackgroundColor;
+				else
+					panelTableBackground.BackColor = panelBackground.BackColor;
+			}
+		}
+
+		private void comboBoxIconChooser_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			int selected = comboBoxIconChooser.SelectedIndex;
+			string selectedText="";
+
+			if(selected>9)
+				selectedText = selected.ToString();
+			else
+			{
+				if(selected==-1)
+					selectedText = "00";
+				if(selected==0)
+					selectedText = "00";
+				if(selected==1)
+					selectedText = "01";
+				if(selected==2)
+					selectedText = "02";
+				if(selected==3)
+					selectedText = "03";
+				if(selected==4)
+					selectedText = "04";
+				if(selected==5)
+					selectedText = "05";
+				if(selected==6)
+					selectedText = "06";
+				if(selected==7)
+					selectedText = "07";
+				if(selected==8)
+					selectedText = "08";
+				if(selected==9)
+					selectedText = "09";
+
+
+			}
+
+
+			try
+			{
+				pictureBoxIconPrev.Image = Image.FromFile(rootDirectory + "/gifs/" + selectedText.ToString() + "pp.gif", true);
+				pictureBoxIconHome.Image = Image.FromFile(rootDirectory + "/gifs/" + selectedText.ToString() + "hh.gif", true);
+				pictureBoxIconNext.Image = Image.FromFile(rootDirectory + "/gifs/" + selectedText.ToString() + "nn.gif", true);
+				pictureBoxIconDisPrev.Image = Image.FromFile(rootDirectory + "/gifs/" + selectedText.ToString() + "dp.gif", true);
+				pictureBoxIconDisNext.Image = Image.FromFile(rootDirectory + "/gifs/" + selectedText.ToString() + "dn.gif", true);
+			}
+			catch(Exception kl)
+			{
+			}
+		}
+
+		private void buttonCheckItOut_Click(object sender, System.EventArgs e)
+		{
+			axWebBrowser1.Navigate(destinationString + "/" + pageNames + pageExtension, ref oZero, ref oEmptyString, ref oEmptyString, ref oEmptyString);
+			tabs.SelectedIndex = 4;
+			this.MaximumSize=new System.Drawing.Size(4342, 2134);
+			this.MaximizeBox=true;
+			this.FormBorderStyle = FormBorderStyle.Sizable;
+		}
+
+		private void checkBoxIsASlideShow_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if(checkBoxIsASlideShow.Checked)
+			{
+				textBoxRefreshRate.Enabled = true;
+				labelRefreshRate.Enabled = true;
+			}
+			else
+			{
+				textBoxRefreshRate.Enabled = false;
+				labelRefreshRate.Enabled = false;
+			}
+		}
+
+		private void checkBoxShowFileName_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if(checkBoxShowFileNameOnSlide.Checked)
+			{
+				if(!checkBoxShowFileNameUnderThmb.Checked)
+					checkBoxShowFileExtensions.Enabled = true;
+			}
+			else
+			{
+				if(!checkBoxShowFileNameUnderThmb.Checked)
+				{
+					checkBoxShowFileExtensions.Checked = false;
+					checkBoxShowFileExtensions.Enabled = false;
+				}
+			}
+
+		}
+		#endregion
+
+		#region UTILIZE_BROWSA_BARS_STATUS_N_ADDRESSA_SCHTUFFZ
+		//this method fills the address bar with an correct address
+		private void axWebBrowser1_Enter(object sender, System.EventArgs e)
+		{
+			doThatStatusBarThang();
+
+			string s = axWebBrowser1.LocationURL.Replace("%20"," ");
+
+			textBoxAddressBar.Text = s;
+		}
+
+		private void buttonOpenBrowser_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				Process ie = new Process();
+				ie.StartInfo.FileName = "iexplore.exe";
+				ie.StartInfo.Arguments = "\"" + textBoxAddressBar.Text.Replace("\"", "") + "\"";
+				ie.Start();
+			}
+			catch(Exception ex)
+			{}
+		}
+		#endregion
+
+		#region XML_RELATAD_UTILES
+		//this method, wroks as it sounds, it loads and stores data from the selected xml file profile...
+		void loadSettingsFromXML(string xmlFileName)
+		{
+			string[] tempValues=new string[73];
+			int tempIndex=0;
+
+			try
+			{
+				FileStream theXMLFile = new FileStream(rootDirectory + "/xmlProfiles/" + xmlFileName + ".xml", FileMode.Open);
+				XmlTextReader reader = new XmlTextReader(theXMLFile);
+				reader.XmlResolver = null;
+
+				while(!reader.EOF)
+				{
+					if(reader.NodeType == XmlNodeType.Text)
+					{
+						tempValues[tempIndex] = reader.Value;
+						tempIndex++;
+					}
+					reader.Read();
+				}
+
+				reader.Close();
+				theXMLFile.Close();
+			}
+			catch(Exception e)
+			{
+			}
+
+			adjustSettingsOnVisualFromXML(tempValues);
+		}
+		#endregion
+
+		#region postXMLWorkingSettingsToDbAdmin
+		void saveSettingsFromXML(string settingsFileName)
+		{
+			try
+			{
+				string thisFile = settingsFileName + ".xml";
+				FileInfo settingsFile=null;
+				settingsFile =  new FileInfo(rootDirectory + "/xmlProfiles/" + thisFile);
+				StreamWriter q = settingsFile.CreateText();
+				q.Write(xmlLoadData);
+				q.Close();
+			}
+			catch(Exception e)
+			{}
+		}
+		#endregion
+	}
+}
