@@ -36,7 +36,7 @@ namespace ThumbTackNS
                         wasAdded = att.wasNewCatAdded();
                         dir = new DirectoryInfo(destinationString);
                         dirs = dir.GetDirectories();
-                        nextFolderName = new DirectoryInfo(destinationString + "\\" + folderName);
+                        nextFolderName = new DirectoryInfo(destinationString + "/" + folderName);
                         if (!nextFolderName.Exists)
                         {
                             nextFolderName.Create(); break;
@@ -49,19 +49,19 @@ namespace ThumbTackNS
                     }
                 }
 
-                DirectoryInfo thumbsDir = new DirectoryInfo(destinationString + "\\" + folderName + "\\thumbs");
+                DirectoryInfo thumbsDir = new DirectoryInfo(destinationString + "/" + folderName + "/thumbs");
                 if (!nextFolderName.Exists) thumbsDir.Create();
 
-                DirectoryInfo slidesDir = new DirectoryInfo(destinationString + "\\" + folderName + "\\slides");
+                DirectoryInfo slidesDir = new DirectoryInfo(destinationString + "/" + folderName + "/slides");
                 if (!nextFolderName.Exists) slidesDir.Create();
 
-                DirectoryInfo gifDir = new DirectoryInfo(destinationString + "\\" + folderName + "\\gifs");
+                DirectoryInfo gifDir = new DirectoryInfo(destinationString + "/" + folderName + "/gifs");
                 if (!nextFolderName.Exists) gifDir.Create();
 
                 FileInfo[] files = dir.GetFiles();
                 for (int i = 0; i < files.Length; i++)
                 {
-                    string fileMoveString = destinationString + "\\" + folderName + "\\" + files[i].Name;
+                    string fileMoveString = destinationString + "/" + folderName + "/" + files[i].Name;
                     if (!files[i].Name.Equals("album.html")) files[i].MoveTo(fileMoveString);
                 }
 
@@ -71,17 +71,17 @@ namespace ThumbTackNS
 
                     if (dirs[i].Name.Equals("thumbs"))
                     {
-                        movePath = destinationString + "\\" + folderName + "\\thumbs";
+                        movePath = destinationString + "/" + folderName + "/thumbs";
                         tryMove = true;
                     }
                     else if (dirs[i].Name.Equals("slides"))
                     {
-                        movePath = destinationString + "\\" + folderName + "\\slides";
+                        movePath = destinationString + "/" + folderName + "/slides";
                         tryMove = true;
                     }
                     else if (dirs[i].Name.Equals("gifs"))
                     {
-                        movePath = destinationString + "\\" + folderName + "\\gifs";
+                        movePath = destinationString + "/" + folderName + "/gifs";
                         tryMove = true;
                     }
 
@@ -90,7 +90,7 @@ namespace ThumbTackNS
                         FileInfo[] dirFiles = dirs[i].GetFiles();
                         for (int j = 0; j < dirFiles.Length; j++)
                         {
-                            string fileMoveString = movePath + "\\" + dirFiles[j].Name;
+                            string fileMoveString = movePath + "/" + dirFiles[j].Name;
                             dirFiles[j].MoveTo(fileMoveString);
                         }
                     }
@@ -158,6 +158,36 @@ namespace ThumbTackNS
             panelTree.BackColor = colorIn;
             panelOrgWeb.BackColor = colorIn;
             outputView.BackColor = colorIn;
+        }
+
+        private void buttonColor1_Click(object sender, System.EventArgs e)
+        {
+            setTheProgramColor(buttonColor1.BackColor);
+        }
+
+        private void buttonColor2_Click(object sender, System.EventArgs e)
+        {
+            setTheProgramColor(buttonColor2.BackColor);
+        }
+
+        private void buttonColor3_Click(object sender, System.EventArgs e)
+        {
+            setTheProgramColor(buttonColor3.BackColor);
+        }
+
+        private void buttonColor4_Click(object sender, System.EventArgs e)
+        {
+            setTheProgramColor(buttonColor4.BackColor);
+        }
+
+        private void buttonColor5_Click(object sender, System.EventArgs e)
+        {
+            setTheProgramColor(buttonColor5.BackColor);
+        }
+
+        private void buttonColor6_Click(object sender, System.EventArgs e)
+        {
+            setTheProgramColor(buttonColor6.BackColor);
         }
 
         private void buttonFTPChooseSet_Click(object sender, System.EventArgs e)
@@ -291,6 +321,12 @@ namespace ThumbTackNS
         private void buttonGo_Click(object sender, System.EventArgs e)
         {
             this.GotoURL(this.textBoxAddressBar.Text);
+        }
+
+        private void buttonUpADirectory_Click(object sender, System.EventArgs e)
+        {
+            try { this.setBrowserPage(Path.GetDirectoryName(this.textBoxAddressBar.Text)); }
+            catch (Exception ) { }
         }
 
         private void fillTheLinksCombo()
@@ -773,6 +809,44 @@ namespace ThumbTackNS
                 }
             }
             catch (Exception ) {} 
+        }
+
+        private void buttonAddCategory_Click(object sender, System.EventArgs e)
+        {
+            AddNewCatagory addNew = new AddNewCatagory("Add a New Category", "New Category Name");
+            if (addNew.ShowDialog() == DialogResult.Yes)
+            {
+                String sql = "INSERT INTO Categories VALUES (?);";
+                try
+                {
+                    DbConn.Open();
+                    OleDbCommand oleNewCommand = createNewOleCommand(sql);
+                    oleNewCommand.Parameters.Add(new OleDbParameter("@category", addNew.getNewCatagory()));
+                    oleNewCommand.ExecuteNonQuery();
+                    oleNewCommand.Dispose();
+                }
+                catch (Exception ) { }
+                DbConn.Close();
+                saveTheTreesState();
+                fillTheTree();
+                loadTheTreesState();
+            }
+        }
+
+        private void buttonToggleAll_Click(object sender, System.EventArgs e)
+        {
+            if (toggleBoth) treeView.ExpandAll();
+            else treeView.CollapseAll();
+            toggleBoth = !toggleBoth;
+        }
+
+        private void buttonToggleCats_Click(object sender, System.EventArgs e)
+        {
+            IEnumerator myEnumerator = topNode.Nodes.GetEnumerator();
+            while (myEnumerator.MoveNext())
+                if (toggleBoth2) ((TreeNode)myEnumerator.Current).Expand();
+                else ((TreeNode)myEnumerator.Current).Collapse();
+            toggleBoth2 = !toggleBoth2;
         }
         #endregion THUMB TACK ORGANIZER CODE
 

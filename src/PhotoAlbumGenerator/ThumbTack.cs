@@ -9,7 +9,6 @@ using System.Security.Cryptography;
 using System.Text;
 using Microsoft.Win32;
 using System.Drawing.Imaging;
-using SpinnerNS;
 namespace ThumbTackNS
 {
 	public partial class ThumbTack : System.Windows.Forms.Form
@@ -230,7 +229,7 @@ namespace ThumbTackNS
 		private void buttonBackgroundPicture_Click(object sender, System.EventArgs e) {
 			if(openFileDialogBackPic.ShowDialog()==DialogResult.OK){
 				backgroundPicPath=openFileDialogBackPic.FileName;
-				int iLastSlash = backgroundPicPath.LastIndexOf('\\');
+				int iLastSlash = backgroundPicPath.LastIndexOf(Path.DirectorySeparatorChar);
 				backgroundPicNameForHTML = backgroundPicPath.Substring(iLastSlash+1,backgroundPicPath.Length-iLastSlash-1);
 			}
 		}
@@ -426,13 +425,13 @@ namespace ThumbTackNS
 				}
 				updater.setBinaryMode(true);
 				labelFTPWhatsUp.Text="   Uploading...";
-				System.IO.DirectoryInfo directory = new DirectoryInfo(destinationString+"\\"+photoSetToUpload);
+				System.IO.DirectoryInfo directory = new DirectoryInfo(destinationString+"/"+photoSetToUpload);
 				System.IO.FileInfo[] files = directory.GetFiles();
 				for(int count=0; count<files.Length; count++){
 					updater.upload(files[count].FullName);
 				}
 
-				System.IO.DirectoryInfo directory2 = new DirectoryInfo(destinationString+"\\"+photoSetToUpload+"\\gifs");
+				System.IO.DirectoryInfo directory2 = new DirectoryInfo(destinationString+"/"+photoSetToUpload+"/gifs");
 				System.IO.FileInfo[] files2 = directory2.GetFiles();
 				updater.mkdir("gifs");
 				updater.chdir("gifs");
@@ -440,7 +439,7 @@ namespace ThumbTackNS
 					updater.upload(files2[count].FullName);
 				}
 
-				System.IO.DirectoryInfo directory3 = new DirectoryInfo(destinationString+"\\"+photoSetToUpload+"\\slides");
+				System.IO.DirectoryInfo directory3 = new DirectoryInfo(destinationString+"/"+photoSetToUpload+"/slides");
 				System.IO.FileInfo[] files3 = directory3.GetFiles();
 				updater.chdir("..");
 				updater.mkdir("slides");
@@ -449,7 +448,7 @@ namespace ThumbTackNS
 					updater.upload(files3[count].FullName);
 				}
 				
-				System.IO.DirectoryInfo directory4 = new DirectoryInfo(destinationString+"\\"+photoSetToUpload+"\\thumbs");
+				System.IO.DirectoryInfo directory4 = new DirectoryInfo(destinationString+"/"+photoSetToUpload+"/thumbs");
 				System.IO.FileInfo[] files4 = directory4.GetFiles();
 				updater.chdir("..");
 				updater.mkdir("thumbs");
@@ -526,10 +525,10 @@ namespace ThumbTackNS
 					FileInfo []convertedImages = subDirs[i].GetFiles();
 					for(int j=0; j<convertedImages.Length; j++){
 						String pathOfFile = convertedImages[j].FullName;
-						int iLastSlash = pathOfFile.LastIndexOf("\\");
+						int iLastSlash = pathOfFile.LastIndexOf(Path.DirectorySeparatorChar);
 						htmlPath = pathOfFile.Substring(0,iLastSlash);
 						String dirPath = pathOfFile.Substring(0,iLastSlash);
-						int iLastSlash2 = dirPath.LastIndexOf("\\");
+						int iLastSlash2 = dirPath.LastIndexOf(Path.DirectorySeparatorChar);
 						nameOfSlide = dirPath.Substring(iLastSlash2+1,dirPath.Length-iLastSlash2-1);
 			
 						if(convertedImages[j].Extension.Equals(".htm") || convertedImages[j].Extension.Equals(".html")){
@@ -539,8 +538,8 @@ namespace ThumbTackNS
 					}
 				
 					if(isSlideDirectory){
-						firstHtmlPage = htmlPages[0].ToString();
 						htmlPages.Sort();
+						firstHtmlPage = htmlPages[0].ToString();
 						
 						String aHref = htmlPath+"/"+firstHtmlPage;
 						output +="<a href=\""+aHref+"\"><font face=\"Microsoft Sans Serif\" size=\"2\" color=\"#FFFFFF\"><b>";

@@ -163,9 +163,9 @@ namespace ThumbTackNS {
 			printString += "<p align=\"right\"><a href=\"http://www.thumbgallery.example\"><img border=\"0\" src=\"thumbTack.gif\"></a></p>";
 			printString+="</body></html>";
 			if(index == 0)
-				tempFileInfo = new FileInfo(this.destinationString + "\\" + this.pageNames + this.pageExtension);
+				tempFileInfo = new FileInfo(this.destinationString + "/" + this.pageNames + this.pageExtension);
 			else
-				tempFileInfo = new FileInfo(this.destinationString + "\\" + this.pageNames +""+ index+ this.pageExtension);
+				tempFileInfo = new FileInfo(this.destinationString + "/" + this.pageNames +""+ index+ this.pageExtension);
 			
 			sw = tempFileInfo.CreateText();
 			sw.Write(printString);

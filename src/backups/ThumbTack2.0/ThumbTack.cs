@@ -73,7 +73,7 @@ namespace ThumbTackNS
 			{
 				tableBackgroundColor = ColorTranslator.FromHtml("Silver");
 				FileInfo fileRootDirectory = new FileInfo("gifs/00hh.gif");
-				int index = fileRootDirectory.DirectoryName.LastIndexOf("\\");
+				int index = fileRootDirectory.DirectoryName.LastIndexOf(Path.DirectorySeparatorChar);
 				rootDirectory = fileRootDirectory.DirectoryName.Substring(0,index);
 
 				DirectoryInfo tempDir = new DirectoryInfo(rootDirectory + "/backgrounds");
@@ -123,6 +123,39 @@ namespace ThumbTackNS
 			catch(Exception e)
 			{
 				e = e;
+			}
+		}
+
+		/// <summary>
+		/// Set up the tool tips of the buttons that show only a picture
+		/// </summary>
+		private void createTheToolTips()
+		{
+			try
+			{
+				ToolTip tt = new ToolTip();
+
+				tt.AutoPopDelay=5000;
+				tt.InitialDelay=300;
+				tt.ReshowDelay=200;
+				tt.ShowAlways=true;
+				tt.SetToolTip(buttonGenerateHTML,"Generate the album from the photos of the source folder.");
+				tt.SetToolTip(buttonCheckItOut,"Show the album you just generated.");
+				tt.SetToolTip(buttonQuikRename,"Rename the photos of a folder.");
+				tt.SetToolTip(buttonFullScreen,"Show this album in the Album Browser.");
+				tt.SetToolTip(buttonAddCategory,"Add a new category.");
+				tt.SetToolTip(buttonToggleAll,"Expand or collapse the whole tree.");
+				tt.SetToolTip(buttonToggleCats,"Expand or collapse the categories.");
+				tt.SetToolTip(buttonGo,"Go to the address.");
+				tt.SetToolTip(buttonAddLink,"Add the address to your links.");
+				tt.SetToolTip(buttonRemoveLink,"Remove the chosen link.");
+				tt.SetToolTip(buttonUpADirectory,"Up a directory.");
+				tt.SetToolTip(buttonSaveToAlbum,"Save the generated album to your Photo Album.");
+				tt.SetToolTip(buttonMakeMapHtml,"Make the map of all your albums.");
+				tt.SetToolTip(buttonBrowseOutput,"Open a page of your albums.");
+			}
+			catch (Exception ex)
+			{
 			}
 		}
 
@@ -226,7 +259,7 @@ namespace ThumbTackNS
 			if( this.openFileDialog2.ShowDialog() == DialogResult.OK )
 			{
 				string myFile = openFileDialog2.FileName;
-				int i = myFile.LastIndexOf('\\');
+				int i = myFile.LastIndexOf(Path.DirectorySeparatorChar);
 				string partialFile = myFile.Substring(0,i);
 				textBoxDestination.Text = partialFile;
 			}
@@ -341,6 +374,7 @@ namespace ThumbTackNS
 					this.starterThread = new Thread( starterThreadDelegate );
 				
 					this.starterThread.Start();
+					this.starterThread.Join(); // one thread at a time draws: the form waits for the album
 									
 					try
 					{

@@ -98,7 +98,7 @@ namespace ThumbTackNS
 				FileInfo temp = new FileInfo("QuikRename.jpg");
 
 				rootDirectory = temp.DirectoryName.ToString();
-				int backslashIndex = rootDirectory.IndexOf("\\",0);
+				int backslashIndex = rootDirectory.IndexOf(Path.DirectorySeparatorChar,0);
 
 				root = rootDirectory.Substring(0,backslashIndex);
 
