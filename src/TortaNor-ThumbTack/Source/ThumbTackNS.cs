@@ -256,6 +256,7 @@ namespace ThumbTackNS
                         }
                         else if (yerResult == DialogResult.Yes)
                         {
+                            originalImage = (Image)originalImage.Clone(); // libgdiplus cannot turn a 24-bit image it has drawn from
                             originalImage.RotateFlip(RotateFlipType.Rotate90FlipNone);
                             thumbNail.RotateFlip(RotateFlipType.Rotate90FlipNone);
                             continue;

@@ -780,6 +780,7 @@ namespace ThumbTackNS
 		{
 			try
 			{
+				currentImage = (Image)currentImage.Clone(); // libgdiplus cannot turn a 24-bit image it has drawn from
 				currentImage.RotateFlip(RotateFlipType.Rotate90FlipNone);
 				pictureBoxMain.Image = currentImage;
 				wasImageAltered = true;

@@ -1,0 +1,57 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using ThumbTackNS;
+using Xunit;
+
+namespace ThumbTack.Tests
+{
+	public class QuikRenameTests
+	{
+		static string[] Sorted(string[] files)
+		{
+			files = Array.ConvertAll(files, Path.GetFileName);
+			Array.Sort(files);
+			return files;
+		}
+
+		[Fact]
+		public void APhotoIsRenamedDeletedAndTheRestBatchRenamed()
+		{
+			Ui.NewRunFolder();
+			string photos = Ui.Photos(4);
+			using (Dialogs dialogs = new Dialogs().On("ThumbTack - Getting Started", d => Ui.Click(d, "buttonSkip")))
+			using (ThumbTackNS.ThumbTack thumbTack = new ThumbTackNS.ThumbTack())
+			{
+				Ui.Click(thumbTack, "buttonQuikRename");
+				QuikRename form = null;
+				foreach (Form open in Application.OpenForms) if (open is QuikRename) form = (QuikRename)open;
+				Assert.NotNull(form);
+
+				Ui.Check(form, "radioButtonName", true);
+				Ui.Type(form, "textBoxAddress", photos);
+				Ui.PressEnter(form, "textBoxAddress");
+				Assert.Equal("photo01", Ui.Get<Label>(form, "labelOldName").Text);
+
+				Ui.Type(form, "textBoxNewName", "first");
+				Ui.PressEnter(form, "textBoxNewName");
+				Assert.Equal("photo02", Ui.Get<Label>(form, "labelOldName").Text);
+				Ui.Click(form, "buttonDeleteCurrent");
+				Assert.Equal("photo03", Ui.Get<Label>(form, "labelOldName").Text);
+				Ui.Click(form, "buttonRotate");
+
+				Ui.Check(form, "checkBoxBatchRename", true);
+				Ui.Type(form, "textBoxNewName", "trip");
+				Ui.PressEnter(form, "textBoxNewName");
+				Assert.Equal("Finished", Ui.Get<Label>(form, "labelOldName").Text);
+				Assert.Equal(new[] { "first.jpg", "trip001.jpg", "trip002.jpg" }, Sorted(Directory.GetFiles(photos)));
+
+				Ui.Click(form, "buttonHelp");
+				bool helpShown = false;
+				foreach (Form open in Application.OpenForms) helpShown |= open is ThumbTackNS.Help;
+				Assert.True(helpShown);
+				form.Close();
+			}
+		}
+	}
+}
