@@ -37,6 +37,9 @@ namespace ThumbTack.Tests
 				Assert.Contains("photo04.html", File.ReadAllText(album + "/slides/photo03.html"));
 				Assert.Equal(album + "/index.html", Ui.Get<TextBox>(form, "textBoxAddressBar").Text);
 				Assert.Equal(4, Ui.Get<TabControl>(form, "tabs").SelectedIndex);
+				Ui.Click(form, "menuItem1");
+				Ui.Click(form, "buttonCheckItOut");
+				Assert.Equal(album + "/index.html", Ui.Get<TextBox>(form, "textBoxAddressBar").Text);
 				using (Bitmap slide = new Bitmap(album + "/slides/photo01TT.jpg"))
 				{
 					Assert.True(slide.GetPixel(slide.Width / 2, slide.Height / 2).GetBrightness() > 0.95); // the stamp
@@ -191,6 +194,22 @@ namespace ThumbTack.Tests
 				Assert.True(first > 0 && first < second && second < third);
 				Assert.Contains("<META HTTP-EQUIV=Refresh CONTENT=\"7; URL=photo00.html\">", File.ReadAllText(album + "slides/photo02.html"));
 				Assert.Equal(3, Directory.GetFiles(album + "originals").Length);
+			}
+		}
+	
+		[Fact]
+		public void GenerateLeavesTheAlbumBrowserToTheFormsOwnThread()
+		{
+			Ui.NewRunFolder();
+			using (Dialogs dialogs = new Dialogs())
+			using (ThumbTackNS.ThumbTack form = Start(dialogs))
+			{
+				form.Show();
+				Ui.Type(form, "textBoxSource", Ui.Photos(2));
+				Ui.Click(form, "buttonGenerateHTML");
+				TextBox address = Ui.Get<TextBox>(form, "textBoxAddressBar");
+				Assert.True(address.IsHandleCreated);
+				Assert.False(address.InvokeRequired); // a control made by another thread stops answering when that thread ends
 			}
 		}
 	}

@@ -30,7 +30,7 @@ namespace ThumbTack.Tests
 
 				Ui.Check(form, "radioButtonName", true);
 				Ui.Type(form, "textBoxAddress", photos);
-				Ui.PressEnter(form, "textBoxAddress");
+				Ui.Click(form, "buttonGo");
 				Assert.Equal("photo01", Ui.Get<Label>(form, "labelOldName").Text);
 
 				Ui.Type(form, "textBoxNewName", "first");

@@ -216,6 +216,7 @@ namespace ThumbTack.Tests
 					if (form == null || answered.Contains(form) || !form.Visible || !form.IsHandleCreated) continue;
 					lock (answers) if (!answers.TryGetValue(form.Text, out answer))
 					{
+						if (!form.Modal) continue;
 						if (!waiting.ContainsKey(form)) waiting[form] = DateTime.Now;
 						if (DateTime.Now - waiting[form] < TimeSpan.FromSeconds(20)) continue;
 						answer = f => f.Close(); // nobody answers it: close it, so that the test fails instead of hanging

@@ -130,6 +130,7 @@ namespace ThumbTackNS
             {
                 MessageBox.Show("No photos found", "Whoops", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 starterThread.Abort();
+                return;
             }
 
             try

@@ -373,8 +373,7 @@ namespace ThumbTackNS
 					ThreadStart starterThreadDelegate = new ThreadStart(loopThruPicsCreateEverything);
 					this.starterThread = new Thread( starterThreadDelegate );
 				
-					this.starterThread.Start();
-					this.starterThread.Join(); // one thread at a time draws: the form waits for the album
+					loopThruPicsCreateEverything(); // on the form's own thread: under Mono only the thread that made the controls may draw them
 									
 					try
 					{
