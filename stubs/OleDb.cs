@@ -2,7 +2,6 @@
 // implemented"). It holds only the OleDb members ThumbTack calls and hands the work on to SQLite through
 // Mono.Data.Sqlite: the database is the file named by the "data source=" part of the connection string,
 // and parameters bind to '?' by position, as OleDb's do (their names are not matched).
-using System;
 using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
@@ -68,7 +67,7 @@ namespace System.Data.OleDb
 		}
 	}
 
-	public class OleDbCommand : IDisposable
+	public class OleDbCommand
 	{
 		private SqliteCommand command;
 
