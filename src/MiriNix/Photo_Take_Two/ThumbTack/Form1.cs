@@ -1858,7 +1858,7 @@ namespace ThumbTackNS
 			// 
 			// openFileDialogBackPic
 			// 
-			this.openFileDialogBackPic.Filter = "Image Files(*.BMP;*.JPG;*.GIF)|*.BMP;*.JPG;*.GIF";
+			this.openFileDialogBackPic.Filter = "Image Files(*.BMP;*.JPG;*.GIF)|*.BMP;*.JPG;*.GIF;*.bmp;*.jpg;*.gif";
 			// 
 			// mainMenu1
 			// 
@@ -2695,7 +2695,7 @@ namespace ThumbTackNS
 			// 
 			// openFileDialogBrowseOutput
 			// 
-			this.openFileDialogBrowseOutput.Filter = "HTML Files(*.HTML;*.HTM)|*.HTML;*.HTM;";
+			this.openFileDialogBrowseOutput.Filter = "HTML Files(*.HTML;*.HTM)|*.HTML;*.HTM;*.html;*.htm";
 			this.openFileDialogBrowseOutput.InitialDirectory = "destinationString";
 			// 
 			// saveFileDialog1
