@@ -21,6 +21,7 @@ namespace ThumbTackNS
 		private TcpClient controlClient;
 		private StreamReader controlReader;
 		private NetworkStream controlStream;
+		private string lastReply = "";
 
 		public FtpUpload(Form owner)
 		{
@@ -110,8 +111,6 @@ namespace ThumbTackNS
 			int port = int.Parse(parts[4]) * 256 + int.Parse(parts[5]);
 			return new TcpClient(host, port);
 		}
-
-		private string lastReply = "";
 
 		private int sendCommand(string command)
 		{
