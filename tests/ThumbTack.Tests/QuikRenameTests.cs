@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using ThumbTackNS;
@@ -19,7 +20,7 @@ namespace ThumbTack.Tests
 		public void APhotoIsRenamedDeletedAndTheRestBatchRenamed()
 		{
 			Ui.NewRunFolder();
-			string photos = Ui.Photos(4);
+			string photos = Ui.Photos(5);
 			using (Dialogs dialogs = new Dialogs().On("ThumbTack - Getting Started", d => Ui.Click(d, "buttonSkip")))
 			using (ThumbTackNS.ThumbTack thumbTack = new ThumbTackNS.ThumbTack())
 			{
@@ -33,18 +34,25 @@ namespace ThumbTack.Tests
 				Ui.Click(form, "buttonGo");
 				Assert.Equal("photo01", Ui.Get<Label>(form, "labelOldName").Text);
 
+				Ui.Click(form, "buttonRotate");
 				Ui.Type(form, "textBoxNewName", "first");
 				Ui.PressEnter(form, "textBoxNewName");
 				Assert.Equal("photo02", Ui.Get<Label>(form, "labelOldName").Text);
+				Ui.Click(form, "buttonRotate");
+				Ui.Type(form, "textBoxNewName", "");
+				Ui.PressEnter(form, "textBoxNewName");
 				Ui.Click(form, "buttonDeleteCurrent");
-				Assert.Equal("photo03", Ui.Get<Label>(form, "labelOldName").Text);
+				Assert.Equal("photo04", Ui.Get<Label>(form, "labelOldName").Text);
 				Ui.Click(form, "buttonRotate");
 
 				Ui.Check(form, "checkBoxBatchRename", true);
 				Ui.Type(form, "textBoxNewName", "trip");
 				Ui.PressEnter(form, "textBoxNewName");
 				Assert.Equal("Finished", Ui.Get<Label>(form, "labelOldName").Text);
-				Assert.Equal(new[] { "first.jpg", "trip001.jpg", "trip002.jpg" }, Sorted(Directory.GetFiles(photos)));
+				Assert.Equal(new[] { "first.jpg", "photo02.jpg", "trip001.jpg", "trip002.jpg" }, Sorted(Directory.GetFiles(photos)));
+				foreach (string turned in new[] { "first.jpg", "photo02.jpg", "trip001.jpg" })
+					using (Image photo = Image.FromFile(Path.Combine(photos, turned)))
+						Assert.Equal(new Size(600, 800), photo.Size);
 
 				Ui.Click(form, "buttonHelp");
 				bool helpShown = false;

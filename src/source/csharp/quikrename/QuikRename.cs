@@ -713,8 +713,10 @@ namespace ThumbTackNS
 				else 
 				{
 					newName = textBoxNewName.Text;
+					if (newName.Trim().Equals("")) newName = photoNameWithoutExtension;
 				}
 				
+				if (wasImageAltered) currentImage.Save(photoPath, imageFormat);
 				currentImage.Dispose();
 
 				// this next if essentially means: if the text box is not blank
