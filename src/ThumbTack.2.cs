@@ -100,6 +100,7 @@ namespace ThumbTackNS
                 // Add to the Database.
                 try { DbConn.Close(); } catch (Exception ) { }
 
+                if (comboCategory.Trim().Equals("")) comboCategory = "Default Category";
                 DbConn.Open();
                 OleDbCommand oleCommand = this.createNewOleCommand("INSERT INTO Albums (name, category, link) VALUES (?, ?, ?)");
                 oleCommand.Parameters.Add(new OleDbParameter("@name", folderName));
@@ -108,7 +109,6 @@ namespace ThumbTackNS
                 oleCommand.ExecuteNonQuery();
                 oleCommand.Dispose();
 
-                if (comboCategory.Trim().Equals("")) comboCategory = "Default Category";
                 if (wasAdded)
                 {
                     try
@@ -778,7 +778,7 @@ namespace ThumbTackNS
                 currentState = false;
                 hCats = new System.Collections.Hashtable();
                 if (catNde.IsExpanded) currentState = true;
-                System.Windows.Forms.TreeNodeCollection existingDow = catNde.Nodes;
+                System.Windows.Forms.TreeNodeCollection existingDow = topNode.Nodes;
                 System.Collections.IEnumerator myEnumerator = existingDow.GetEnumerator();
                 while (myEnumerator.MoveNext())
                     if (((TreeNode)myEnumerator.Current).IsExpanded) hCats.Add(((TreeNode)myEnumerator.Current).Text, true);
@@ -794,7 +794,7 @@ namespace ThumbTackNS
                 if (currentState) catNde.Expand();
                 else catNde.Collapse();
 
-                TreeNodeCollection existingDow = catNde.Nodes;
+                TreeNodeCollection existingDow = topNode.Nodes;
                 System.Collections.IEnumerator myEnumerator = existingDow.GetEnumerator();
                 while (myEnumerator.MoveNext())
                 {

@@ -40,15 +40,15 @@ namespace ThumbTackNS
 				try
 				{
 					title = WebUtility.HtmlEncode((string)titlezArray[i]);
-					description = WebUtility.HtmlEncode((string)commentzArray[i]);
+					description = (string)commentzArray[i];
 				}
 				catch(Exception ae)
-				{}
+				{ title = ""; description = ""; }
 
 				if(obtainEXIFData)
 					try
 					{
-						exifData = WebUtility.HtmlEncode((string)exifDataStringzArray[i]);
+						exifData = (string)exifDataStringzArray[i];
 					}
 					catch(Exception ae)
 					{}
@@ -153,7 +153,7 @@ namespace ThumbTackNS
 				}
 
 				if(obtainEXIFData)
-					fileString = fileString + "<p align=\"center\"><SPAN title= \"" + exifData + "\" class=\"popup\"><img border=\"" + imageBorderSize + "\" src=\"" + picNameNew + "\" ></SPAN></p>";
+					fileString = fileString + "<p align=\"center\"><SPAN title= \"" + exifData + "\" class=\"popup1\"><img border=\"" + imageBorderSize + "\" src=\"" + picNameNew + "\" ></SPAN></p>";
 				else
 					fileString = fileString + "<p align=\"center\"><img border=\"" + imageBorderSize + "\" src=\"" + picNameNew + "\" ></p>";
 

@@ -72,6 +72,7 @@ namespace ThumbTackNS
 					fonty = new Font("MS Sans Serif",26.0f);
 				}
 				textFont = fonty;
+				fontDialog1.Font = textFont;
 				labelFontPreview.Font = textFont;
 
 				if(values[19].Equals("True")) checkBoxShowFileNameUnderThmb.Checked=true;

@@ -76,11 +76,12 @@ namespace ThumbTack.Tests
 			string run = Ui.NewRunFolder();
 			string slides = run + "/My Photo Album/slides/";
 			int asked = 0;
+			string comment = "Red sky at night " + new string('x', 70) + " and a long walk " + new string('y', 40);
 			using (Dialogs dialogs = new Dialogs().On("Titles and Comments", d =>
 			{
 				switch (asked++)
 				{
-					case 0: Ui.Type(d, "textBoxTitle", "Sunset"); Ui.Type(d, "textBoxComments", "Red sky at night"); Ui.Click(d, "buttonOK"); break;
+					case 0: Ui.Type(d, "textBoxTitle", "Sunny <Day> & \"Fun\""); Ui.Type(d, "textBoxComments", comment); Ui.Click(d, "buttonOK"); break;
 					case 1: Ui.Click(d, "buttonRotate"); break;
 					case 2: Ui.Click(d, "buttonOK"); break;
 					case 3: Ui.Click(d, "buttonSkip"); break;
@@ -93,13 +94,13 @@ namespace ThumbTack.Tests
 				Ui.Check(form, "checkBoxAddTitlesComments", true);
 				Ui.Click(form, "buttonGenerateHTML");
 				Assert.Equal(5, asked);
-				Assert.Contains("Sunset", File.ReadAllText(slides + "photo01.html"));
-				Assert.Contains("Red sky at night", File.ReadAllText(slides + "photo01.html"));
+				Assert.Contains(">Sunny &lt;Day&gt; &amp; &quot;Fun&quot;<", File.ReadAllText(slides + "photo01.html"));
+				Assert.Contains(comment.Replace("x and", "x <br>and"), File.ReadAllText(slides + "photo01.html"));
 				using (Image rotated = Image.FromFile(slides + "photo02TT.jpg"))
 					Assert.True(rotated.Height > rotated.Width);
 				Assert.False(File.Exists(slides + "photo03.html"));
 				Assert.Contains("Harbour", File.ReadAllText(slides + "photo04.html"));
-				Assert.True(File.Exists(slides + "photo05.html"));
+				Assert.DoesNotContain("Harbour", File.ReadAllText(slides + "photo05.html"));
 				Assert.Equal(4, Directory.GetFiles(slides, "*.html").Length);
 			}
 		}
@@ -162,7 +163,7 @@ namespace ThumbTack.Tests
 				Ui.Check(form, "checkBoxShowDateOnSlide", true);
 				Ui.Click(form, "buttonGenerateHTML");
 				string slide = File.ReadAllText(run + "/My Photo Album/slides/photo01.html");
-				Assert.Contains("Manufacturer = TestCam", slide);
+				Assert.Contains("title= \"Manufacturer = TestCam&#10;\" class=\"popup1\"", slide);
 				Assert.Contains(">photo01.jpg</font>", slide);
 				Assert.Contains(new FileInfo(photos + "/photo01.jpg").LastWriteTime.ToString(), slide);
 			}

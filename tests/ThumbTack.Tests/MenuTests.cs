@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -19,15 +20,21 @@ namespace ThumbTack.Tests
 			{
 				Ui.Type(form, "textBoxNumRows", "5");
 				Ui.Check(form, "checkBoxCopyOriginals", true);
+				Font themeFont = new Font(FontFamily.GenericSerif, 20);
+				Ui.Get<FontDialog>(form, "fontDialog1").Font = themeFont;
 				Ui.Click(form, "menuItemSaveTheme");
 				Assert.Contains("<tableRows>5</tableRows>", File.ReadAllText(run + "/xmlProfiles/Mine.xml"));
 
 				Ui.Type(form, "textBoxNumRows", "2");
 				Ui.Check(form, "checkBoxCopyOriginals", false);
+				Ui.Get<FontDialog>(form, "fontDialog1").Font = new Font(FontFamily.GenericMonospace, 9);
 				Ui.Click(form, "menuItemOpenTheme");
 				Assert.Equal("5", Ui.Get<TextBox>(form, "textBoxNumRows").Text);
 				Assert.True(Ui.Get<CheckBox>(form, "checkBoxCopyOriginals").Checked);
 				Assert.Contains("Mine Theme", form.Text);
+				Ui.Type(form, "textBoxSource", Ui.Photos(1));
+				Ui.Click(form, "buttonGenerateHTML");
+				Assert.Contains("face=\"" + themeFont.Name + "\"", File.ReadAllText(run + "/My Photo Album/slides/photo01.html"));
 
 				Ui.Click(form, "menuItemDeleteTheme");
 				Assert.False(File.Exists(run + "/xmlProfiles/Mine.xml"));

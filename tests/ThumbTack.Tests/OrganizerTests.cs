@@ -60,6 +60,13 @@ namespace ThumbTack.Tests
 				Assert.Equal("Holidays", Ui.Query(run, "SELECT * FROM Categories"));
 				Assert.NotNull(Node(form, "Holidays", "Trip", "photo02.jpg"));
 				Assert.Equal(0, Ui.Get<TabControl>(form, "tabs").SelectedIndex);
+
+				dialogs.On("Add To Album", d => { Ui.Type(d, "textBoxFolderName", "Park"); Ui.Click(d, "buttonOK"); });
+				Ui.Click(form, "buttonGenerateHTML");
+				Node(form, "Holidays").Expand();
+				Ui.Click(form, "buttonSaveToAlbum");
+				Assert.NotNull(Node(form, "Default Category", "Park"));
+				Assert.True(Node(form, "Holidays").IsExpanded);
 			}
 		}
 

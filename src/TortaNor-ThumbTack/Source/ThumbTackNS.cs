@@ -449,7 +449,7 @@ namespace ThumbTackNS
                         if (tagName.Equals("Flash"))
                             if (valueString.Equals("0")) valueString = "OFF"; else valueString = "ON";
 
-                        tempEXIFDataArray[this.counterEXIFArray] = (tagName + " = " + valueString + "&#10;");
+                        tempEXIFDataArray[this.counterEXIFArray] = (System.Net.WebUtility.HtmlEncode(tagName + " = " + valueString) + "&#10;");
                         this.counterEXIFArray++;
                         addThisEXIFBit = false;
                     }

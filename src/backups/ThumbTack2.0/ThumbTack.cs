@@ -597,7 +597,7 @@ namespace ThumbTackNS
 			{
 				bool hitMaxWidth = false;
 				int curCharCount = 0;
-				System.Collections.IEnumerator myEnumerator = commentsIn.GetEnumerator();
+				System.Collections.IEnumerator myEnumerator = System.Net.WebUtility.HtmlEncode(commentsIn).GetEnumerator();
 				while ( myEnumerator.MoveNext() )
 				{
 					commentsOut += myEnumerator.Current;
