@@ -34,6 +34,7 @@ namespace ThumbTackNS
                         folderName = att.getFolderName();
                         comboCategory = att.getComboCategory();
                         wasAdded = att.wasNewCatAdded();
+                        att.Dispose();
                         dir = new DirectoryInfo(destinationString);
                         dirs = dir.GetDirectories();
                         nextFolderName = new DirectoryInfo(destinationString + "/" + folderName);
@@ -41,10 +42,10 @@ namespace ThumbTackNS
                         {
                             nextFolderName.Create(); break;
                         }
-                        att.Dispose();
                     }
                     else
                     {
+                        att.Dispose();
                         return;
                     }
                 }
@@ -134,7 +135,11 @@ namespace ThumbTackNS
                 tabs.SelectedIndex = 0;
                 buttonCheckItOut.Enabled = false;
             }
-            catch (Exception ) { }
+            catch (Exception ex)
+            {
+                DbConn.Close();
+                MessageBox.Show("The album could not be saved: " + ex.Message, "Whoops", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
         }
 
         private void buttonThumbTackColor_Click(object sender, System.EventArgs e)
@@ -205,8 +210,8 @@ namespace ThumbTackNS
                 if (lsd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     photoSetToUpload = lsd.getSelectedProfile();
-                    lsd.Dispose();
                 }
+                lsd.Dispose();
             }
             catch (Exception )
             {
@@ -219,9 +224,9 @@ namespace ThumbTackNS
             if (wizard1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 this.textBoxSource.Text = wizard1.getSourcePath();
-                wizard1.Dispose();
                 buttonGenerateHTML_Click(this, (EventArgs)null);
             }
+            wizard1.Dispose();
         }
 
         #region Browser Stuff
@@ -342,13 +347,13 @@ namespace ThumbTackNS
                 oleGetCommand.Dispose();
                 while (reader.Read())
                 {
-                    linksHash.Add(reader[1], reader[2]);
+                    linksHash[reader[1]] = reader[2];
                     comboBoxLinks.Items.Add(reader[1]);
                 }
                 reader.Close();
                 DbConn.Close();
             }
-            catch (Exception ex) {ex=ex; }
+            catch (Exception ex) {ex=ex; DbConn.Close(); }
         }
 
         #endregion Browser Stuff
@@ -514,6 +519,7 @@ namespace ThumbTackNS
 
         private void treeView_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
         {
+            if (treeView.SelectedNode == null) return;
 
             if (isTreeTop(treeView.SelectedNode))
             {
@@ -659,7 +665,7 @@ namespace ThumbTackNS
                     while (reader.Read())
                     {
                         DirectoryInfo albumDirRemove = new DirectoryInfo(destinationString + "/" + reader.GetString(0).ToString());
-                        albumDirRemove.Delete(true);
+                        if (albumDirRemove.Exists) albumDirRemove.Delete(true);
                     }
                     reader.Close();
                     sql = "DELETE FROM Albums WHERE category = ?;";
@@ -700,7 +706,7 @@ namespace ThumbTackNS
 
                     // Delete the actual folder and contents.
                     DirectoryInfo albumDirRemove = new DirectoryInfo(destinationString + "/" + albumName);
-                    albumDirRemove.Delete(true);
+                    if (albumDirRemove.Exists) albumDirRemove.Delete(true);
                     saveTheTreesState();
                     fillTheTree();
                     loadTheTreesState();
@@ -752,6 +758,13 @@ namespace ThumbTackNS
                 if (addNew.ShowDialog() == DialogResult.Yes)
                 {
                     String newName = addNew.getNewCatagory();
+                    DirectoryInfo albumDirToRename = new DirectoryInfo(destinationString + "/" + currentAlbum);
+                    try { albumDirToRename.MoveTo(destinationString + "/" + newName); }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show("The album could not be renamed: " + ex.Message, "Whoops", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        return;
+                    }
                     String sql = "UPDATE Albums SET name = ? WHERE name = ? AND Category = ?";
                     DbConn.Open();
                     OleDbCommand oleNewCommand = createNewOleCommand(sql);
@@ -762,8 +775,6 @@ namespace ThumbTackNS
                     oleNewCommand.Dispose();
                     DbConn.Close();
 
-                    DirectoryInfo albumDirToRename = new DirectoryInfo(destinationString + "/" + currentAlbum);
-                    albumDirToRename.MoveTo(destinationString + "/" + newName);
                     saveTheTreesState();
                     fillTheTree();
                     loadTheTreesState();

@@ -460,7 +460,7 @@ namespace ThumbTackNS
 
 		#region XML_RELATAD_UTILES
 		//this method, wroks as it sounds, it loads and stores data from the selected xml file profile...
-		void loadSettingsFromXML(string xmlFileName)
+		bool loadSettingsFromXML(string xmlFileName)
 		{
 			string[] tempValues=new string[73];
 			int tempIndex=0;
@@ -486,14 +486,15 @@ namespace ThumbTackNS
 			}
 			catch(Exception e)
 			{
+				return false;
 			}
 
-			adjustSettingsOnVisualFromXML(tempValues);
+			return adjustSettingsOnVisualFromXML(tempValues);
 		}
 		#endregion
 
 		#region postXMLWorkingSettingsToDbAdmin
-		void saveSettingsFromXML(string settingsFileName)
+		bool saveSettingsFromXML(string settingsFileName)
 		{
 			try
 			{
@@ -505,7 +506,10 @@ namespace ThumbTackNS
 				q.Close();
 			}
 			catch(Exception e)
-			{}
+			{
+				return false;
+			}
+			return true;
 		}
 		#endregion
 	}

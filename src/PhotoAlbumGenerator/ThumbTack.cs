@@ -13,7 +13,8 @@ namespace ThumbTackNS
 {
 	public partial class ThumbTack : System.Windows.Forms.Form
 	{
-		private void adjustSettingsOnVisualFromXML(String[] valuesToSetIn){
+		private bool adjustSettingsOnVisualFromXML(String[] valuesToSetIn){
+			if(valuesToSetIn[72] == null) return false; // too few values: change nothing
 			try{
 				
 				String[]values = valuesToSetIn;
@@ -217,8 +218,9 @@ namespace ThumbTackNS
 				textBoxMaxSizeWidth_TextChanged(this,null);
 				textBoxThumbSizeWidth_TextChanged(this,null);
 			}catch(Exception e){
-				e.ToString();
+				return false;
 			}
+			return true;
 		}
 
 		private void doThatStatusBarThang(){
@@ -276,14 +278,16 @@ namespace ThumbTackNS
 				loadDialog.setComboValues(fileNames);
 				if(loadDialog.ShowDialog()==DialogResult.OK){
 					String s = loadDialog.getSelectedProfile();
-					this.Text = "  ThumbTack - "+s+" Theme";
-					loadSettingsFromXML(s);
-					loadDialog.Dispose();
+					if(loadSettingsFromXML(s))
+						this.Text = "  ThumbTack - "+s+" Theme";
+					else
+						MessageBox.Show("The theme "+s+" could not be loaded.", "Whoops", MessageBoxButtons.OK, MessageBoxIcon.Information);
 					doThatStatusBarThang();
 					tabs.SelectedIndex=1;
 				}
+				loadDialog.Dispose();
 			}catch(Exception e2){
-				e2.ToString();
+				MessageBox.Show("The themes could not be opened: "+e2.Message, "Whoops", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
 		}
 
@@ -294,11 +298,13 @@ namespace ThumbTackNS
 							if(!xmlLoadData.Equals("")){
 								SaveSettingsDialog saveDialog = new SaveSettingsDialog();
 								if(saveDialog.ShowDialog()==DialogResult.OK){
-									saveSettingsFromXML(saveDialog.getFileName());
-									this.Text = "  ThumbTack - "+saveDialog.getFileName()+" Theme";
-									saveDialog.Dispose();
+									if(saveSettingsFromXML(saveDialog.getFileName()))
+										this.Text = "  ThumbTack - "+saveDialog.getFileName()+" Theme";
+									else
+										MessageBox.Show("The theme "+saveDialog.getFileName()+" could not be saved.", "Whoops", MessageBoxButtons.OK, MessageBoxIcon.Information);
 									doThatStatusBarThang();
 								}
+								saveDialog.Dispose();
 							}
 				}catch(Exception exc){
 					exc.ToString();
@@ -323,8 +329,8 @@ namespace ThumbTackNS
 					FileInfo fileToDelete = new FileInfo(rootDirectory+"/xmlProfiles/"+s+".xml");
 					fileToDelete.Delete();
 					doThatStatusBarThang();
-					deleteDialog.Dispose();
 				}
+				deleteDialog.Dispose();
 			}catch(Exception e2){
 				e2.ToString();
 			}		
@@ -405,14 +411,21 @@ namespace ThumbTackNS
 
 
 		private void uploadToFTPServer(){
-			String server = textBoxFTPServer.Text;
-			int port = int.Parse(textBoxFTPPort.Text);
-			String user = textBoxFTPUserName.Text;
-			String password = textBoxFTPPassword.Text;
+			String server = "", portText = "", user = "", password = "", newFolder = "";
+			bool makeNewFolder = false;
+			Invoke((MethodInvoker)delegate{ // the controls belong to the form's thread
+				server = textBoxFTPServer.Text;
+				portText = textBoxFTPPort.Text;
+				user = textBoxFTPUserName.Text;
+				password = textBoxFTPPassword.Text;
+				makeNewFolder = checkBoxFTPNewFolder.Checked;
+				newFolder = textBoxFTPNewFolder.Text;
+			});
 
 			FtpUpload updater = new FtpUpload(this);
 			try{
-				labelFTPWhatsUp.Text="   Connecting...";
+				BeginInvoke((MethodInvoker)delegate{ labelFTPWhatsUp.Text="   Connecting..."; });
+				int port = int.Parse(portText);
 				updater.setDebug(false);
 				updater.setRemoteHost(server);
 				updater.setUserName(user);
@@ -420,12 +433,12 @@ namespace ThumbTackNS
 				updater.setRemotePort(port);
 				updater.login();
 
-				if(checkBoxFTPNewFolder.Checked){
-					updater.mkdir(this.textBoxFTPNewFolder.Text);
-					updater.chdir(this.textBoxFTPNewFolder.Text);
+				if(makeNewFolder){
+					updater.mkdir(newFolder);
+					updater.chdir(newFolder);
 				}
 				updater.setBinaryMode(true);
-				labelFTPWhatsUp.Text="   Uploading...";
+				BeginInvoke((MethodInvoker)delegate{ labelFTPWhatsUp.Text="   Uploading..."; });
 				System.IO.DirectoryInfo directory = new DirectoryInfo(destinationString+"/"+photoSetToUpload);
 				System.IO.FileInfo[] files = directory.GetFiles();
 				for(int count=0; count<files.Length; count++){
@@ -459,12 +472,12 @@ namespace ThumbTackNS
 				}
 
 				updater.close();
-				labelFTPWhatsUp.Text = "   Finished Uploading...";
+				BeginInvoke((MethodInvoker)delegate{ labelFTPWhatsUp.Text = "   Finished Uploading..."; });
 			}catch(Exception e){
-				e.ToString();
+				BeginInvoke((MethodInvoker)delegate{ labelFTPWhatsUp.Text = "   Upload failed..."; });
 				try{updater.close();}catch(Exception inner){inner.ToString();}
 			}
-			startFTPUploadThread.Abort();
+			Thread.CurrentThread.Abort(); // this upload's own thread: another upload may have started since
 		}
 
 		private void checkBoxFTPNewFolder_CheckedChanged(object sender, System.EventArgs e) {
@@ -577,7 +590,9 @@ namespace ThumbTackNS
 
 			if(checkBoxTransparent.Checked)
 				if(checkBoxUseBackPicture.Checked){
+					Image previous = panelTableBackground.BackgroundImage;
 					panelTableBackground.BackgroundImage = Image.FromFile(rootDirectory+"/backgrounds/"+comboBoxBackgroundChooser.SelectedItem+".JPG",true);			
+					if(previous != null) previous.Dispose();
 				}
 				else{
 					panelTableBackground.BackgroundImage = null;

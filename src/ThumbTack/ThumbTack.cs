@@ -119,7 +119,7 @@ namespace ThumbTackNS {
 					if(isLastPage && position==(numPics-1)) 
 					{
 						printString += "<td><a href=\"slides/" + ((FileInfo)temp[position]).Name.Substring(0,((FileInfo)temp[position]).Name.Length-4) 
-							+ pageExtension + "\"\"><img border=\""+ imageBorderSize + "\" src=\"thumbs/" + ((FileInfo)temp[position]).Name +"\"></a>";
+							+ pageExtension + "\"><img border=\""+ imageBorderSize + "\" src=\"thumbs/" + ((FileInfo)temp[position]).Name +"\"></a>";
 						if(showFileNameUnderThmb)
 							if(checkBoxShowFileExtensions.Checked)
 							{
@@ -136,7 +136,7 @@ namespace ThumbTackNS {
 					}
 					else
 					{
-						printString += "<td><a href=\"slides/" + ((FileInfo)temp[position]).Name.Substring(0,((FileInfo)temp[position]).Name.Length-4) + pageExtension + "\"\"><img border=\""+ imageBorderSize + "\" src=\"thumbs/" + ((FileInfo)temp[position]).Name +"\"></a>";
+						printString += "<td><a href=\"slides/" + ((FileInfo)temp[position]).Name.Substring(0,((FileInfo)temp[position]).Name.Length-4) + pageExtension + "\"><img border=\""+ imageBorderSize + "\" src=\"thumbs/" + ((FileInfo)temp[position]).Name +"\"></a>";
 						if(showFileNameUnderThmb)
 							if(checkBoxShowFileExtensions.Checked)
 							{

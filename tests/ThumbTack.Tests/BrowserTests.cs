@@ -52,7 +52,8 @@ namespace ThumbTack.Tests
 		public void ALinkIsKeptInTheDatabaseChosenAndRemoved()
 		{
 			string run = Ui.NewRunFolder();
-			using (Dialogs dialogs = new Dialogs().On("Add a New Link", d => { Ui.Type(d, "textBoxNewName", "Front"); Ui.Click(d, "buttonOK"); }))
+			string linkName = "Front";
+			using (Dialogs dialogs = new Dialogs().On("Add a New Link", d => { Ui.Type(d, "textBoxNewName", linkName); Ui.Click(d, "buttonOK"); }))
 			{
 				using (ThumbTackNS.ThumbTack form = GenerateTests.Start(dialogs))
 				{
@@ -60,11 +61,18 @@ namespace ThumbTack.Tests
 					Ui.Click(form, "buttonGo");
 					Ui.Click(form, "buttonAddLink");
 					Assert.Equal("Front|" + run + "/help/front.html", Ui.Query(run, "SELECT name, address FROM Links"));
+					Ui.Click(form, "buttonAddLink"); // the same name again
+					linkName = "Guide";
+					Ui.Type(form, "textBoxAddressBar", run + "/help/index.html");
+					Ui.Click(form, "buttonGo");
+					Ui.Click(form, "buttonAddLink");
+					Assert.True(Ui.Get<ComboBox>(form, "comboBoxLinks").Items.Contains("Guide"));
 				}
+				Ui.Sql(run, "DELETE FROM Links WHERE name = 'Guide'");
 				using (ThumbTackNS.ThumbTack form = GenerateTests.Start(dialogs))
 				{
 					ComboBox links = Ui.Get<ComboBox>(form, "comboBoxLinks");
-					Assert.Equal(new object[] { "Front" }, new System.Collections.ArrayList(links.Items).ToArray());
+					Assert.Equal(new object[] { "Front", "Front" }, new System.Collections.ArrayList(links.Items).ToArray());
 					links.SelectedIndex = 0;
 					Assert.Equal(run + "/help/front.html", Address(form));
 					Ui.Click(form, "buttonRemoveLink");

@@ -31,20 +31,30 @@ namespace ThumbTack.Tests
 			throw new TimeoutException("The FTP server did not start");
 		}
 
-		static void Upload(ThumbTackNS.ThumbTack form, string folder, string password, int port)
+		// Clicks Upload and waits, while the form's thread answers, until the upload has read the form
+		static Thread Upload(ThumbTackNS.ThumbTack form, string folder, string password, string port)
 		{
 			Ui.Type(form, "textBoxFTPServer", "127.0.0.1");
-			Ui.Type(form, "textBoxFTPPort", port.ToString());
+			Ui.Type(form, "textBoxFTPPort", port);
 			Ui.Type(form, "textBoxFTPUserName", "tack");
 			Ui.Type(form, "textBoxFTPPassword", password);
 			Ui.Check(form, "checkBoxFTPNewFolder", true);
 			Ui.Type(form, "textBoxFTPNewFolder", folder);
 			Ui.Click(form, "button1");
-			Ui.Get<Thread>(form, "startFTPUploadThread").Join();
+			Thread upload = Ui.Get<Thread>(form, "startFTPUploadThread");
+			while (upload.IsAlive && Ui.Get<Label>(form, "labelFTPWhatsUp").Text == "") Application.DoEvents();
+			return upload;
+		}
+
+		static string Finish(ThumbTackNS.ThumbTack form, Thread upload)
+		{
+			while (upload.IsAlive) { Application.DoEvents(); Thread.Sleep(10); }
+			Application.DoEvents();
+			return Ui.Get<Label>(form, "labelFTPWhatsUp").Text;
 		}
 
 		[Fact]
-		public void TheChosenPhotoSetIsUploadedIntoANewFolderButNotWithAWrongPassword()
+		public void TheChosenPhotoSetIsUploadedIntoANewFolderButNotWithAWrongPasswordOrPort()
 		{
 			Ui.NewRunFolder();
 			string served = Ui.Photos(0);
@@ -53,22 +63,34 @@ namespace ThumbTack.Tests
 			using (Dialogs dialogs = new Dialogs().On("", d => { Ui.Get<ComboBox>(d, "comboBoxProfiles").SelectedItem = "Trip"; Ui.Click(d, "buttonOK"); }))
 			using (ThumbTackNS.ThumbTack form = OrganizerTests.StartWithTrip(dialogs))
 			{
+				TcpListener silent = new TcpListener(IPAddress.Loopback, 0);
 				try
 				{
 					Ui.Click(form, "buttonFTPChooseSet");
+					form.Show();
+					Ui.Get<TabControl>(form, "tabs").SelectedIndex = 3;
+					Control.CheckForIllegalCrossThreadCalls = true; // the upload's thread may not touch the form's controls
 
-					Upload(form, "wrong", "guess", port);
-					Assert.DoesNotContain("Finished", Ui.Get<Label>(form, "labelFTPWhatsUp").Text);
+					Assert.Contains("Upload failed", Finish(form, Upload(form, "wrong", "guess", port.ToString())));
 					Assert.False(Directory.Exists(served + "/wrong"));
+					Assert.Contains("failed", Finish(form, Upload(form, "web", "secret", "")));
 
-					Upload(form, "web", "secret", port);
+					// a second upload, to a server that does not answer, still waits when the first one ends
+					silent.Start();
+					Thread first = Upload(form, "web", "secret", port.ToString());
+					Thread second = Upload(form, "late", "secret", ((IPEndPoint)silent.LocalEndpoint).Port.ToString());
+					Finish(form, first);
+					Assert.True(second.IsAlive);
 					Assert.Contains("Finished", Ui.Get<Label>(form, "labelFTPWhatsUp").Text);
+					silent.Stop();
+					Assert.Contains("failed", Finish(form, second));
+
 					Assert.True(File.Exists(served + "/web/index.html"));
 					Assert.Equal(5, Directory.GetFiles(served + "/web/gifs").Length);
 					Assert.Equal(6, Directory.GetFiles(served + "/web/slides").Length);
 					Assert.Equal(File.ReadAllBytes(Environment.CurrentDirectory + "/My Photo Album/Trip/thumbs/photo03.jpg"), File.ReadAllBytes(served + "/web/thumbs/photo03.jpg"));
 				}
-				finally { server.Kill(); }
+				finally { Control.CheckForIllegalCrossThreadCalls = false; silent.Stop(); server.Kill(); }
 			}
 		}
 	}

@@ -56,7 +56,7 @@ namespace ThumbTack.Tests
 		}
 
 		[Fact]
-		public void AFolderWithoutPhotosSaysNoPhotosFoundAndWritesNoPage()
+		public void AFolderWithoutPhotosAMissingFolderOrABlankNumberSaysWhoopsAndWritesNoPage()
 		{
 			string run = Ui.NewRunFolder();
 			using (Dialogs dialogs = new Dialogs().On("Whoops", d => Ui.PressText(d, "OK")))
@@ -65,8 +65,38 @@ namespace ThumbTack.Tests
 				Ui.Type(form, "textBoxSource", Ui.Photos(0));
 				Ui.Click(form, "buttonGenerateHTML");
 				Assert.Contains(dialogs.Seen, s => s.StartsWith("Whoops: ") && s.Contains("No photos found"));
+				Ui.Type(form, "textBoxSource", run + "/no such folder");
+				Ui.Click(form, "buttonGenerateHTML");
+				Assert.Contains(dialogs.Seen, s => s.StartsWith("Whoops: ") && s.Contains("doesn't exist"));
+				Ui.Type(form, "textBoxSource", Ui.Photos(1));
+				Ui.Type(form, "textBoxNumRows", "");
+				Ui.Click(form, "buttonGenerateHTML");
+				Assert.Contains(dialogs.Seen, s => s.StartsWith("Whoops: ") && s.Contains("whole numbers"));
 				Assert.False(File.Exists(run + "/My Photo Album/index.html"));
 				Assert.False(dialogs.Saw("Add an Album"));
+			}
+		}
+
+		[Fact]
+		public void MoreThanAThousandPhotosMakeAnAlbum()
+		{
+			string run = Ui.NewRunFolder();
+			string photos = Ui.Photos(0);
+			byte[] photo;
+			using (Bitmap small = new Bitmap(30, 24))
+			using (MemoryStream jpeg = new MemoryStream())
+			{
+				small.Save(jpeg, System.Drawing.Imaging.ImageFormat.Jpeg);
+				photo = jpeg.ToArray();
+			}
+			for (int i = 1; i <= 1001; i++) File.WriteAllBytes(photos + "/photo" + i.ToString("0000") + ".jpg", photo);
+			using (Dialogs dialogs = new Dialogs())
+			using (ThumbTackNS.ThumbTack form = Start(dialogs))
+			{
+				Ui.Type(form, "textBoxSource", photos);
+				Ui.Click(form, "buttonGenerateHTML");
+				Assert.Equal(1001, Directory.GetFiles(run + "/My Photo Album/slides", "*.html").Length);
+				Assert.Contains("thumbs/photo1001.jpg", File.ReadAllText(run + "/My Photo Album/index83.html"));
 			}
 		}
 
@@ -151,19 +181,20 @@ namespace ThumbTack.Tests
 		{
 			string run = Ui.NewRunFolder();
 			string photos = Ui.Photos(2);
-			Ui.AddMaker(photos + "/photo01.jpg", "TestCam");
+			Ui.AddExif(photos + "/photo01.jpg", "TestCam");
 			using (Dialogs dialogs = new Dialogs())
 			using (ThumbTackNS.ThumbTack form = Start(dialogs))
 			{
 				Ui.Type(form, "textBoxSource", photos);
 				Ui.Check(form, "checkBoxGetEXIFData", true);
 				Ui.Check(form, "checkBoxEXIF3", true);
+				Ui.Check(form, "checkBoxEXIF10", true);
 				Ui.Check(form, "checkBoxShowFileNameOnSlide", true);
 				Ui.Check(form, "checkBoxShowFileExtensions", true);
 				Ui.Check(form, "checkBoxShowDateOnSlide", true);
 				Ui.Click(form, "buttonGenerateHTML");
 				string slide = File.ReadAllText(run + "/My Photo Album/slides/photo01.html");
-				Assert.Contains("title= \"Manufacturer = TestCam&#10;\" class=\"popup1\"", slide);
+				Assert.Contains("title= \"Manufacturer = TestCam&#10;Exposure Time = 1/125&#10;\" class=\"popup1\"", slide);
 				Assert.Contains(">photo01.jpg</font>", slide);
 				Assert.Contains(new FileInfo(photos + "/photo01.jpg").LastWriteTime.ToString(), slide);
 			}

@@ -67,6 +67,14 @@ namespace ThumbTack.Tests
 				Ui.Click(form, "buttonSaveToAlbum");
 				Assert.NotNull(Node(form, "Default Category", "Park"));
 				Assert.True(Node(form, "Holidays").IsExpanded);
+
+				// a failure to record the album is told
+				dialogs.On("Add To Album", d => { Ui.Type(d, "textBoxFolderName", "Lost"); Ui.Click(d, "buttonOK"); })
+					.On("Whoops", d => Ui.PressText(d, "OK"));
+				Ui.Click(form, "buttonGenerateHTML");
+				Ui.Sql(run, "DROP TABLE Albums");
+				Ui.Click(form, "buttonSaveToAlbum");
+				Assert.Contains(dialogs.Seen, s => s.StartsWith("Whoops: ") && s.Contains("could not be saved"));
 			}
 		}
 
@@ -79,6 +87,8 @@ namespace ThumbTack.Tests
 			using (ThumbTackNS.ThumbTack form = StartWithTrip(dialogs))
 			{
 				AxSHDocVw.AxWebBrowser preview = Ui.Get<AxSHDocVw.AxWebBrowser>(form, "axWebBrowser2");
+				Ui.Check(form, "radioButtonDisplayPhoto", true); // nothing selected yet
+				Ui.Check(form, "radioButtonDisplayThumb", true);
 				Select(form, "Holidays", "Trip");
 				Assert.Equal(trip + "index.html", preview.LocationURL);
 				Select(form, "Holidays", "Trip", "photo02.jpg");
@@ -117,6 +127,14 @@ namespace ThumbTack.Tests
 				Assert.Equal("Rome|Travel", Ui.Query(run, "SELECT name, category FROM Albums"));
 				Assert.True(File.Exists(albums + "Rome/index.html"));
 				Assert.NotNull(Node(form, "Travel", "Rome", "photo01.jpg"));
+				Directory.CreateDirectory(albums + "Taken");
+				dialogs.On("Rename an Album", d => { Ui.Type(d, "textBoxNewName", "Taken"); Ui.Click(d, "buttonOK"); })
+					.On("Whoops", d => Ui.PressText(d, "OK"));
+				Select(form, "Travel", "Rome");
+				Ui.Click(form, "menuItemRename");
+				Assert.Contains(dialogs.Seen, s => s.StartsWith("Whoops: ") && s.Contains("could not be renamed"));
+				Assert.Equal("Rome|Travel", Ui.Query(run, "SELECT name, category FROM Albums"));
+				Assert.True(File.Exists(albums + "Rome/index.html"));
 
 				// Drag Rome from Travel onto Work
 				Select(form, "Travel", "Rome");
@@ -130,9 +148,11 @@ namespace ThumbTack.Tests
 				Ui.Click(form, "menuItemRemove");
 				Assert.False(Directory.Exists(albums + "Rome"));
 				Assert.Equal("", Ui.Query(run, "SELECT * FROM Albums"));
+				Ui.Sql(run, "INSERT INTO Albums VALUES ('Gone', 'Travel', 'index.html')"); // an album whose folder is gone
 				Select(form, "Travel");
 				Ui.Click(form, "menuItemRemove");
 				Assert.Equal("Work", Ui.Query(run, "SELECT * FROM Categories"));
+				Assert.Equal("", Ui.Query(run, "SELECT * FROM Albums"));
 				Assert.Null(Node(form, "Travel"));
 			}
 		}

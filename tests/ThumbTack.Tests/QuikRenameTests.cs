@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 using ThumbTackNS;
@@ -21,6 +22,7 @@ namespace ThumbTack.Tests
 		{
 			Ui.NewRunFolder();
 			string photos = Ui.Photos(5);
+			File.WriteAllText(photos + "/photo06.jpg", "not a photo");
 			using (Dialogs dialogs = new Dialogs().On("ThumbTack - Getting Started", d => Ui.Click(d, "buttonSkip")))
 			using (ThumbTackNS.ThumbTack thumbTack = new ThumbTackNS.ThumbTack())
 			{
@@ -49,7 +51,7 @@ namespace ThumbTack.Tests
 				Ui.Type(form, "textBoxNewName", "trip");
 				Ui.PressEnter(form, "textBoxNewName");
 				Assert.Equal("Finished", Ui.Get<Label>(form, "labelOldName").Text);
-				Assert.Equal(new[] { "first.jpg", "photo02.jpg", "trip001.jpg", "trip002.jpg" }, Sorted(Directory.GetFiles(photos)));
+				Assert.Equal(new[] { "first.jpg", "photo02.jpg", "trip001.jpg", "trip002.jpg", "trip003.jpg" }, Sorted(Directory.GetFiles(photos)));
 				foreach (string turned in new[] { "first.jpg", "photo02.jpg", "trip001.jpg" })
 					using (Image photo = Image.FromFile(Path.Combine(photos, turned)))
 						Assert.Equal(new Size(600, 800), photo.Size);
@@ -59,6 +61,32 @@ namespace ThumbTack.Tests
 				foreach (Form open in Application.OpenForms) helpShown |= open is ThumbTackNS.Help;
 				Assert.True(helpShown);
 				form.Close();
+			}
+		}
+
+		[Fact]
+		public void PhotosComeSmallestFirstAndATurnedTiffStaysATiff()
+		{
+			Ui.NewRunFolder();
+			string photos = Ui.Photos(1);
+			using (Bitmap small = new Bitmap(40, 30))
+				small.Save(photos + "/small.tif", ImageFormat.Tiff);
+			using (FileStream big = File.OpenWrite(photos + "/photo01.jpg"))
+				big.SetLength(1000000); // a JPEG reader stops at its end mark
+			using (QuikRename form = new QuikRename())
+			{
+				Ui.Check(form, "radioButtonSize", true);
+				Ui.Type(form, "textBoxAddress", photos);
+				Ui.PressEnter(form, "textBoxAddress");
+				Assert.Equal("small", Ui.Get<Label>(form, "labelOldName").Text);
+				Ui.Click(form, "buttonRotate");
+				Ui.PressEnter(form, "textBoxNewName");
+				Assert.Equal("photo01", Ui.Get<Label>(form, "labelOldName").Text);
+				using (Image turned = Image.FromFile(photos + "/small.tif"))
+				{
+					Assert.Equal(ImageFormat.Tiff, turned.RawFormat);
+					Assert.Equal(new Size(30, 40), turned.Size);
+				}
 			}
 		}
 	}

@@ -30,5 +30,24 @@ namespace ThumbTack.Tests
 				Assert.Equal(run + "/My Photo Album", Ui.Get<string>(form, "destinationString"));
 			}
 		}
+
+		[Fact]
+		public void WithoutItsBackgroundsFolderItSaysSoAndStillShowsTheTreeAndTheTheme()
+		{
+			string run = Ui.NewRunFolder();
+			Directory.Delete(run + "/backgrounds", true);
+			Ui.Sql(run, "INSERT INTO Categories VALUES ('Family')");
+			using (Dialogs dialogs = new Dialogs().On("Whoops", d => Ui.PressText(d, "OK")))
+			using (ThumbTackNS.ThumbTack form = GenerateTests.Start(dialogs))
+			{
+				Assert.Contains(dialogs.Seen, s => s.StartsWith("Whoops: ") && s.Contains("backgrounds"));
+				Assert.True(dialogs.Saw("ThumbTack - Getting Started"));
+				Assert.Equal("Family", Ui.Get<TreeView>(form, "treeView").Nodes[0].Nodes[0].Text);
+				Assert.Equal("3", Ui.Get<TextBox>(form, "textBoxNumRows").Text);
+				Ui.Type(form, "textBoxSource", Ui.Photos(1));
+				Ui.Click(form, "buttonGenerateHTML");
+				Assert.True(File.Exists(run + "/My Photo Album/slides/photo01.html"));
+			}
+		}
 	}
 }

@@ -55,8 +55,8 @@ namespace ThumbTack.Tests
 			return folder;
 		}
 
-		// Writes an EXIF block holding the camera maker (tag 271) into a JPEG
-		public static void AddMaker(string jpeg, string maker)
+		// Writes an EXIF block into a JPEG: the camera maker (tag 271) and an exposure time of 1/125 s (tag 33434)
+		public static void AddExif(string jpeg, string maker)
 		{
 			byte[] photo = File.ReadAllBytes(jpeg);
 			byte[] text = System.Text.Encoding.ASCII.GetBytes(maker + "\0");
@@ -64,7 +64,10 @@ namespace ThumbTack.Tests
 			BinaryWriter w = new BinaryWriter(tiff);
 			w.Write(System.Text.Encoding.ASCII.GetBytes("II"));
 			w.Write((short)42); w.Write(8);
-			w.Write((short)1); w.Write((short)271); w.Write((short)2); w.Write(text.Length); w.Write(26); w.Write(0);
+			w.Write((short)2); w.Write((short)271); w.Write((short)2); w.Write(text.Length); w.Write(64);
+			w.Write((ushort)34665); w.Write((short)4); w.Write(1); w.Write(38); w.Write(0);
+			w.Write((short)1); w.Write((ushort)33434); w.Write((short)5); w.Write(1); w.Write(56); w.Write(0);
+			w.Write(1); w.Write(125);
 			w.Write(text);
 			byte[] body = tiff.ToArray();
 			int length = 2 + 6 + body.Length;

@@ -114,7 +114,7 @@ namespace ThumbTackNS
             }
 
             int counter = 0;
-            f = new FileInfo[1000];
+            f = new FileInfo[allFilesReferenced.Length];
             for (int i = 0; i < allFilesReferenced.Length; i++)
             {
                 if (imageTypesToFilter.ContainsValue(allFilesReferenced[i].Extension) == true)
@@ -257,7 +257,9 @@ namespace ThumbTackNS
                         }
                         else if (yerResult == DialogResult.Yes)
                         {
-                            originalImage = (Image)originalImage.Clone(); // libgdiplus cannot turn a 24-bit image it has drawn from
+                            Image turned = (Image)originalImage.Clone(); // libgdiplus cannot turn a 24-bit image it has drawn from
+                            if (thumbNail != originalImage) originalImage.Dispose();
+                            originalImage = turned;
                             originalImage.RotateFlip(RotateFlipType.Rotate90FlipNone);
                             thumbNail.RotateFlip(RotateFlipType.Rotate90FlipNone);
                             continue;
@@ -265,7 +267,7 @@ namespace ThumbTackNS
                         else if (yerResult == DialogResult.No)
                         {
                             originalImage.RotateFlip(RotateFlipType.RotateNoneFlipX);
-                            thumbNail.RotateFlip(RotateFlipType.RotateNoneFlipX);
+                            if (thumbNail != originalImage) thumbNail.RotateFlip(RotateFlipType.RotateNoneFlipX);
                             continue;
                         }
                         else break;
@@ -335,12 +337,14 @@ namespace ThumbTackNS
                                     Bitmap scaledImage = new System.Drawing.Bitmap(originalImage, this.maxSlideWidth, scaledHeight);
                                     scaledImage.Save(destinationString + "/slides/" + (imageName), imageFormat);
                                     scaledImage.Dispose();
+                                    originalImage.Dispose();
                                 }
                                 else
                                 {
                                     Bitmap scaledImage = new System.Drawing.Bitmap(originalImage, this.maxSlideWidth, this.maxSlideHeight);
                                     scaledImage.Save(destinationString + "/slides/" + (imageName), imageFormat);
                                     scaledImage.Dispose();
+                                    originalImage.Dispose();
                                 }
                             }
                             else
@@ -356,6 +360,11 @@ namespace ThumbTackNS
 
                         // Finally, inc the progress bar
                         progressBar1.PerformStep();
+                    }
+                    else
+                    {
+                        if (thumbNail != originalImage) thumbNail.Dispose();
+                        originalImage.Dispose();
                     }
                 }
                 catch (Exception) 
@@ -465,13 +474,13 @@ namespace ThumbTackNS
             try
             {
             ASCIIEncoding ascii = new ASCIIEncoding();
-            if ( typeOfEncoding.Equals("1") ) returnString = propItem.Value.ToString();
+            if ( typeOfEncoding.Equals("1") || typeOfEncoding.Equals("7") ) returnString = BitConverter.ToString(propItem.Value);
             else if ( typeOfEncoding.Equals("2") ) returnString = ascii.GetString(propItem.Value);
             else if ( typeOfEncoding.Equals("3") ) returnString = BitConverter.ToInt16(propItem.Value, 0).ToString();
             else if ( typeOfEncoding.Equals("4") ) returnString = BitConverter.ToInt32(propItem.Value, 0).ToString();
-            else if ( typeOfEncoding.Equals("5") ) returnString = BitConverter.ToChar(propItem.Value, 0).ToString();
-            else if ( typeOfEncoding.Equals("9") ) returnString = propItem.Value.ToString();
-            else if ( typeOfEncoding.Equals("10") ) returnString = BitConverter.ToInt32(propItem.Value, 0).ToString();
+            else if ( typeOfEncoding.Equals("5") ) returnString = BitConverter.ToUInt32(propItem.Value, 0) + "/" + BitConverter.ToUInt32(propItem.Value, 4);
+            else if ( typeOfEncoding.Equals("9") ) returnString = BitConverter.ToInt32(propItem.Value, 0).ToString();
+            else if ( typeOfEncoding.Equals("10") ) returnString = BitConverter.ToInt32(propItem.Value, 0) + "/" + BitConverter.ToInt32(propItem.Value, 4);
 
             }
             catch (Exception) { ;}

@@ -75,6 +75,7 @@ namespace ThumbTackNS
 				FileInfo fileRootDirectory = new FileInfo("gifs/00hh.gif");
 				int index = fileRootDirectory.DirectoryName.LastIndexOf(Path.DirectorySeparatorChar);
 				rootDirectory = fileRootDirectory.DirectoryName.Substring(0,index);
+				destinationString = rootDirectory + "/My Photo Album";
 
 				DirectoryInfo tempDir = new DirectoryInfo(rootDirectory + "/backgrounds");
 				FileInfo[] backgroundNameFiles = tempDir.GetFiles();
@@ -82,9 +83,14 @@ namespace ThumbTackNS
 				for (int i=0; i<backgroundNameFiles.Length; i++)
 					if( backgroundNameFiles[i].Name.Substring( backgroundNameFiles[i].Name.Length-4, 4 ).Equals(".JPG") )
 						backgroundGifNames.Add( backgroundNameFiles[i].Name.Substring( 0, backgroundNameFiles[i].Name.Length-4 ) );
-				destinationString = rootDirectory + "/My Photo Album";
 				comboBoxBackgroundChooser.DataSource = (backgroundGifNames.ToArray());
-
+			}
+			catch(Exception e)
+			{
+				MessageBox.Show("ThumbTack could not set itself up: " + e.Message, "Whoops", MessageBoxButtons.OK, MessageBoxIcon.Information );
+			}
+			try
+			{
 				axWebBrowser1.Navigate(rootDirectory + "/help/index.html", ref oZero, ref oEmptyString, ref oEmptyString, ref oEmptyString);
 				
 				// Open the connection to the data source
@@ -100,9 +106,9 @@ namespace ThumbTackNS
 					if(wizard1.ShowDialog() == DialogResult.OK)
 					{
 						textBoxSource.Text = wizard1.getSourcePath();
-						wizard1.Dispose();
 						this.buttonGenerateHTML_Click(this, null);
 					}
+					wizard1.Dispose();
 				}
 				else
 				{
@@ -110,7 +116,13 @@ namespace ThumbTackNS
 					checkBoxFileTypeBMP.Enabled = true;
 					checkBoxFileTypeTIF.Enabled = true;
 				}
-                
+			}
+			catch(Exception e)
+			{
+				MessageBox.Show("ThumbTack could not set itself up: " + e.Message, "Whoops", MessageBoxButtons.OK, MessageBoxIcon.Information );
+			}
+			try
+			{
                 this.fillTheTree(); // fill the tree view with the current structure
                 
 				// Load the help section initially
@@ -122,7 +134,7 @@ namespace ThumbTackNS
 			}
 			catch(Exception e)
 			{
-				e = e;
+				MessageBox.Show("ThumbTack could not set itself up: " + e.Message, "Whoops", MessageBoxButtons.OK, MessageBoxIcon.Information );
 			}
 		}
 
@@ -278,6 +290,13 @@ namespace ThumbTackNS
 		/// </summary>
 		private bool setAllTHeValuesFromDisplay()
 		{
+			int number;
+			foreach( Control numberBox in new Control[] { textBoxThumbSizeWidth, textBoxThumbSizeHeight, textBoxMaxSizeWidth, textBoxMaxSizeHeight, textBoxNumRows, textBoxNumCols, upDownTableBorder, upDownImgBorder, upDownCellSpacing } )
+				if( !int.TryParse(numberBox.Text, out number) )
+				{
+					MessageBox.Show("The sizes, rows, columns, borders and spacing must be whole numbers.", "Whoops", MessageBoxButtons.OK, MessageBoxIcon.Information );
+					return false;
+				}
 			tableBackgroundColorHex = ColorTranslator.ToHtml(panelTableBackground.BackColor);
 			sourceString = this.textBoxSource.Text;
 			copyAllFiles = this.checkBoxCopyOriginals.Checked;
@@ -310,7 +329,7 @@ namespace ThumbTackNS
 			addDateToSlides = checkBoxShowDateOnSlide.Checked;
 
 			useMyOwnBG = this.checkBoxUseMyOwnBackground.Checked;
-			backgroundName = this.comboBoxBackgroundChooser.SelectedItem.ToString();
+			backgroundName = "" + this.comboBoxBackgroundChooser.SelectedItem;
 
 			makeTableTransparent = this.checkBoxTransparent.Checked;
 
@@ -342,11 +361,11 @@ namespace ThumbTackNS
 			{
 				DirectoryInfo tempDir;
 				tempDir = new DirectoryInfo(destinationString + "/thumbs");
-				tempDir.Delete(true);
+				if(tempDir.Exists) tempDir.Delete(true);
 				tempDir = new DirectoryInfo(destinationString + "/slides");
-				tempDir.Delete(true);
+				if(tempDir.Exists) tempDir.Delete(true);
 				tempDir = new DirectoryInfo(destinationString + "/gifs");
-				tempDir.Delete(true);
+				if(tempDir.Exists) tempDir.Delete(true);
 			}
 			catch(Exception exec)
 			{
@@ -356,6 +375,8 @@ namespace ThumbTackNS
 			{
 				if( this.sourceString.Equals("") )
 					MessageBox.Show("The source folder hasn't been selected.", "Whoops", MessageBoxButtons.OK, MessageBoxIcon.Information );
+				else if( !Directory.Exists(this.sourceString) )
+					MessageBox.Show("The source folder doesn't exist.", "Whoops", MessageBoxButtons.OK, MessageBoxIcon.Information );
 				else if( this.destinationString.Equals("") )
 					MessageBox.Show("The destination folder hasn't been selected.", "Whoops", MessageBoxButtons.OK, MessageBoxIcon.Information );
 				else
@@ -397,7 +418,7 @@ namespace ThumbTackNS
 					}
 					catch(Exception e2)
 					{
-
+						MessageBox.Show("The background picture could not be copied: " + e2.Message, "Whoops", MessageBoxButtons.OK, MessageBoxIcon.Information );
 					}
 				}
 			}
@@ -465,7 +486,7 @@ namespace ThumbTackNS
 				xmlLoadData += "<useBackgroundPicture>" + useBackgroundPicture.ToString() + "</useBackgroundPicture>";
 				xmlLoadData += "<useBackgroundPictureOnSlides>" + useBackgroundPictureOnSlides.ToString() + "</useBackgroundPictureOnSlides>";
 				xmlLoadData += "<useMyOwnBG>" + useMyOwnBG.ToString() + "</useMyOwnBG>";
-				xmlLoadData += "<backgroundName>" + backgroundName.ToString() + "</backgroundName>";
+				xmlLoadData += "<backgroundName>" + System.Security.SecurityElement.Escape(backgroundName) + "</backgroundName>";
 
 				xmlLoadData += "<makeTableTransparent>" + makeTableTransparent.ToString() + "</makeTableTransparent>";
 
@@ -492,22 +513,16 @@ namespace ThumbTackNS
 				if( pageNames.ToString().Equals("") )
 					pageNames = "index";
 
-				xmlLoadData += "<pageNames>" + pageNames.ToString() + "</pageNames>";
+				xmlLoadData += "<pageNames>" + System.Security.SecurityElement.Escape(pageNames) + "</pageNames>";
 
 				if( pageExtension.ToString().Equals("") )
 					pageExtension = ".html";
 
-				xmlLoadData += "<pageExtension>" + pageExtension.ToString() + "</pageExtension>";
+				xmlLoadData += "<pageExtension>" + System.Security.SecurityElement.Escape(pageExtension) + "</pageExtension>";
 
-				if( ftpServer.Equals("") || ftpServer.Equals(null) )
-					ftpServer = "*";
-				if( ftpUserName.Equals("") || ftpUserName.Equals(null) )
-					ftpUserName = "*";
-				if( ftpPassword.Equals("") || ftpPassword.Equals(null) )
-					ftpPassword = "*";
-
-				xmlLoadData += "<ftpServer>" + ftpServer.ToString() + "</ftpServer>";
-				xmlLoadData += "<ftpUserName>" + ftpUserName.ToString() + "</ftpUserName>";
+				// an empty value is written as "*", so that each value keeps its place in the file
+				xmlLoadData += "<ftpServer>" + (ftpServer.Equals("") ? "*" : System.Security.SecurityElement.Escape(ftpServer)) + "</ftpServer>";
+				xmlLoadData += "<ftpUserName>" + (ftpUserName.Equals("") ? "*" : System.Security.SecurityElement.Escape(ftpUserName)) + "</ftpUserName>";
 				xmlLoadData += "<ftpPassword>*</ftpPassword>";
 
 				if( ftpPort.ToString().Equals("") )
@@ -547,10 +562,7 @@ namespace ThumbTackNS
 
 				xmlLoadData += "<addDateToSlides>" + addDateToSlides.ToString() + "</addDateToSlides>";
 
-				if( destinationString.Equals("") || destinationString.Equals(null) )
-					destinationString = "*";
-
-				xmlLoadData += "<destination>" + destinationString + "</destination>";
+				xmlLoadData += "<destination>" + (destinationString.Equals("") ? "*" : System.Security.SecurityElement.Escape(destinationString)) + "</destination>";
 				xmlLoadData += "<processSubDirectories>" + processSubdirectories.ToString() + "</processSubDirectories>";
 				
 						

@@ -92,8 +92,6 @@ namespace ThumbTackNS
 
 				labelOldName.Text = "Click Open to begin.";
 				createTheToolTips();
-                logo = Image.FromFile("QuikRename.jpg");
-                pictureBoxMain.Image = logo;
 
 				FileInfo temp = new FileInfo("QuikRename.jpg");
 
@@ -107,6 +105,8 @@ namespace ThumbTackNS
 
 				labelOldName.Visible=false;
 
+                logo = Image.FromFile("QuikRename.jpg");
+                pictureBoxMain.Image = logo;
 			}
 			catch (Exception e) 
 			{
@@ -605,7 +605,7 @@ namespace ThumbTackNS
 					{
 						for (int i=0;i<allPhotos.Length;i++) 
 						{
-							tempHolder[i] = photoInfos[i].Length.ToString();
+							tempHolder[i] = photoInfos[i].Length.ToString("D20");
 						}
 					}
 					Array.Sort(tempHolder,photoInfos);
@@ -659,10 +659,11 @@ namespace ThumbTackNS
 
 					imageFormat = getImageFormat(currentFileInfo);
 
-					currentImage = Image.FromFile(photoPath);
-					pictureBoxMain.Image = currentImage;
-
 					currentArrayIndex++;
+					Image previousImage = currentImage;
+					currentImage = Image.FromStream(new MemoryStream(File.ReadAllBytes(photoPath))); // not from the file, which Done saves onto
+					pictureBoxMain.Image = currentImage;
+					if (previousImage != null) previousImage.Dispose();
 					// this refreshes the contents of the website browser
 					object RefreshThisTwo = 3;  //pagerefesh code is 3
 					axWebBrowser1.Refresh2 ( ref RefreshThisTwo );
@@ -671,6 +672,7 @@ namespace ThumbTackNS
 				} 
 				catch (Exception e) 
 				{
+					pictureBoxMain.Image = logo; // a photo that cannot be read is still named, or renamed in the batch
 				}
 			} 
 			catch (Exception e1) 
@@ -728,7 +730,7 @@ namespace ThumbTackNS
 					|| wasImageAltered) 
 				{
 					//save it
-					string newPath = photoPath.Replace(photoName,newName);
+					string newPath = photoPath.Substring(0, photoPath.Length - photoName.Length) + newName;
 					currentFileInfo.MoveTo(newPath + extension);
 
 
@@ -782,7 +784,9 @@ namespace ThumbTackNS
 		{
 			try
 			{
-				currentImage = (Image)currentImage.Clone(); // libgdiplus cannot turn a 24-bit image it has drawn from
+				Image turned = (Image)currentImage.Clone(); // libgdiplus cannot turn a 24-bit image it has drawn from
+				currentImage.Dispose();
+				currentImage = turned;
 				currentImage.RotateFlip(RotateFlipType.Rotate90FlipNone);
 				pictureBoxMain.Image = currentImage;
 				wasImageAltered = true;
@@ -827,7 +831,7 @@ namespace ThumbTackNS
 					case ".Tif":
 					case ".tif":
 					case ".TIF":
-						return ImageFormat.Jpeg;
+						return ImageFormat.Tiff;
 				}
 			}
 			catch (Exception ex) 
