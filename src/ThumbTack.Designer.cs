@@ -1781,7 +1781,7 @@ namespace ThumbTackNS
 			this.axWebBrowser1.Size = new System.Drawing.Size(784, 418);
 			this.axWebBrowser1.TabIndex = 4;
 			this.axWebBrowser1.NavigateError += new AxSHDocVw.DWebBrowserEvents2_NavigateErrorEventHandler(this.axWebBrowser1_NavigateError);
-			this.axWebBrowser1.DownloadComplete += new System.EventHandler(this.axWebBrowser1_Enter);
+			this.axWebBrowser1.DownloadComplete += new System.EventHandler(this.axWebBrowser1_DownloadComplete);
 			this.axWebBrowser1.NavigateComplete2 += new AxSHDocVw.DWebBrowserEvents2_NavigateComplete2EventHandler(this.axWebBrowser1_NavigateComplete2);
 			this.axWebBrowser1.BeforeNavigate2 += new AxSHDocVw.DWebBrowserEvents2_BeforeNavigate2EventHandler(this.axWebBrowser1_BeforeNavigate2);
 			// 

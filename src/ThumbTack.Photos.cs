@@ -383,7 +383,7 @@ namespace ThumbTackNS
             numberOfWholePages = numPics / numPicsPerPage;
 
             // Generate the slide pages
-            generateAllTheSlidePagez(imageFileInfoz, titlez, commentz, exifDataz);
+            generateAllTheSlidePages(imageFileInfoz, titlez, commentz, exifDataz);
             // Now create the proper ammont of thumbnails pages
             calculateAndCreateProperPages();
         }

@@ -16,14 +16,14 @@ namespace ThumbTackNS
 	public partial class ThumbTack : System.Windows.Forms.Form
 	{
 		//////////////////////////////////////////////////////////////////////////
-		#region SLIDE_SHOW_GENERETIONZ
-		//this method while create all the Slide html surfers!...
-			void generateAllTheSlidePagez(ArrayList fileInfozIn, ArrayList titlezIn, ArrayList commentzIn, ArrayList exifDataStringzIn)
+		#region Slide pages
+		// Creates the html page of each slide
+			void generateAllTheSlidePages(ArrayList fileInfosIn, ArrayList titlesIn, ArrayList commentsIn, ArrayList exifDataStringsIn)
 		{
-			object[] fileInfozArray = fileInfozIn.ToArray();
-			object[] titlezArray = titlezIn.ToArray();
-			object[] commentzArray = commentzIn.ToArray();
-			object[] exifDataStringzArray = exifDataStringzIn.ToArray();
+			object[] fileInfosArray = fileInfosIn.ToArray();
+			object[] titlesArray = titlesIn.ToArray();
+			object[] commentsArray = commentsIn.ToArray();
+			object[] exifDataStringsArray = exifDataStringsIn.ToArray();
 
 			string title = "";
 			string description = "";
@@ -32,15 +32,15 @@ namespace ThumbTackNS
 			bool useCustomNames=true;
 	
 
-			for(int i=0; i<fileInfozIn.Count; i++)
+			for(int i=0; i<fileInfosIn.Count; i++)
 			{
 				string prevSlideName="";
 				string nextSlideName="";
 
 				try
 				{
-					title = WebUtility.HtmlEncode((string)titlezArray[i]);
-					description = (string)commentzArray[i];
+					title = WebUtility.HtmlEncode((string)titlesArray[i]);
+					description = (string)commentsArray[i];
 				}
 				catch(Exception ae)
 				{ title = ""; description = ""; }
@@ -48,22 +48,22 @@ namespace ThumbTackNS
 				if(obtainEXIFData)
 					try
 					{
-						exifData = (string)exifDataStringzArray[i];
+						exifData = (string)exifDataStringsArray[i];
 					}
 					catch(Exception ae)
 					{}
 
 				if(i>=1)
-					prevSlideName = ((FileInfo)fileInfozArray[i-1]).Name.Substring(0, ((FileInfo)fileInfozArray[i-1]).Name.Length-4);
+					prevSlideName = ((FileInfo)fileInfosArray[i-1]).Name.Substring(0, ((FileInfo)fileInfosArray[i-1]).Name.Length-4);
 
-				string picName = ((FileInfo)fileInfozArray[i]).Name;
+				string picName = ((FileInfo)fileInfosArray[i]).Name;
 				string picNameMainPart = picName.Substring(0, picName.Length-4);
 				string picNameExtension = picName.Substring(picName.Length-4, 4);
 				string picNameNew = picNameMainPart + "TT" + picNameExtension;
 
 				string htmlNamePart = picNameMainPart + textBoxPageExtension.Text;
 
-				string picCaption = ((FileInfo)fileInfozArray[i]).Name;
+				string picCaption = ((FileInfo)fileInfosArray[i]).Name;
 
 				if(showFileNamesOnSlides)
 				{
@@ -76,9 +76,9 @@ namespace ThumbTackNS
 				picCaption = WebUtility.HtmlEncode(picCaption);
                 
 				if(i!= numPics-1)
-					nextSlideName = ((FileInfo)fileInfozArray[i+1]).Name.Substring(0, ((FileInfo)fileInfozArray[i+1]).Name.Length-4);
+					nextSlideName = ((FileInfo)fileInfosArray[i+1]).Name.Substring(0, ((FileInfo)fileInfosArray[i+1]).Name.Length-4);
 
-				string picDate = ((FileInfo)fileInfozArray[i]).LastWriteTime.ToString();
+				string picDate = ((FileInfo)fileInfosArray[i]).LastWriteTime.ToString();
 
 				double pageNumber = (i/numPicsPerPage);
 				double pageNumberRounded = Math.Round(pageNumber, 0);
@@ -163,33 +163,33 @@ namespace ThumbTackNS
 				fileString = fileString + "<p align=\"right\"><a href=\"http://www.photo-albums.example\"><img border=\"0\" src=\"../thumbTack.gif\"></a></p>";
 				fileString = fileString + "</body></html>";
 				////////////////
-				FileInfo infox = new FileInfo(destinationString + "/slides/" + htmlNamePart);
-				StreamWriter qw = infox.CreateText();
-				qw.Write(fileString);
-				qw.Close();
+				FileInfo slidePage = new FileInfo(destinationString + "/slides/" + htmlNamePart);
+				StreamWriter writer = slidePage.CreateText();
+				writer.Write(fileString);
+				writer.Close();
 			}
 		}
 		#endregion
 		///////////////////////////////////////////////////////////////////////////
 
-		//this Method creates the indexz or main pagez!....
+		// Creates the index pages
 		void calculateAndCreateProperPages()
 		{
-			int beginningOfThisCrazyLoop=0;
+			int firstPicOfThePage=0;
 			int pageNumber=0;
 			remainingPics = numPics%numPicsPerPage;
 			buttonCheckItOut.Enabled=true;
 
 			for(int i=0; i<numberOfWholePages; i++)
 			{
-				generateAnIndexPage(beginningOfThisCrazyLoop, tableColumns, tableRows, pageNumber, false);
-				beginningOfThisCrazyLoop+=tableColumns*tableRows;
+				generateAnIndexPage(firstPicOfThePage, tableColumns, tableRows, pageNumber, false);
+				firstPicOfThePage+=tableColumns*tableRows;
 				pageNumber++;
 			}
 
 			if(remainingPics!=0)
             {
-                generateAnIndexPage(beginningOfThisCrazyLoop, tableColumns, tableRows, pageNumber, true);
+                generateAnIndexPage(firstPicOfThePage, tableColumns, tableRows, pageNumber, true);
             }
 
             progressBar1.Value=0;
@@ -197,8 +197,6 @@ namespace ThumbTackNS
 
 			textBoxAddressBar.Text = destinationString + "/" + pageNames + pageExtension;
 
-			Object O = new Object();
-			Object O2 = new Object();
 			tabs.SelectedIndex = 4;
 			this.MaximumSize = new System.Drawing.Size(4342,2134);
 			this.MaximizeBox = true;
@@ -212,7 +210,7 @@ namespace ThumbTackNS
 				starterThread.Abort();
 		}
 
-		#region Update Pagez
+		#region Update Pages
 		void setBrowserPage(string address)
 		{
 			try
@@ -380,11 +378,11 @@ namespace ThumbTackNS
 
 			try
 			{
-				pictureBoxIconPrev.Image = Image.FromFile(rootDirectory + "/gifs/" + selectedText.ToString() + "pp.gif", true);
-				pictureBoxIconHome.Image = Image.FromFile(rootDirectory + "/gifs/" + selectedText.ToString() + "hh.gif", true);
-				pictureBoxIconNext.Image = Image.FromFile(rootDirectory + "/gifs/" + selectedText.ToString() + "nn.gif", true);
-				pictureBoxIconDisPrev.Image = Image.FromFile(rootDirectory + "/gifs/" + selectedText.ToString() + "dp.gif", true);
-				pictureBoxIconDisNext.Image = Image.FromFile(rootDirectory + "/gifs/" + selectedText.ToString() + "dn.gif", true);
+				pictureBoxIconPrev.Image = Image.FromFile(rootDirectory + "/gifs/" + selectedText + "pp.gif", true);
+				pictureBoxIconHome.Image = Image.FromFile(rootDirectory + "/gifs/" + selectedText + "hh.gif", true);
+				pictureBoxIconNext.Image = Image.FromFile(rootDirectory + "/gifs/" + selectedText + "nn.gif", true);
+				pictureBoxIconDisPrev.Image = Image.FromFile(rootDirectory + "/gifs/" + selectedText + "dp.gif", true);
+				pictureBoxIconDisNext.Image = Image.FromFile(rootDirectory + "/gifs/" + selectedText + "dn.gif", true);
 			}
 			catch(Exception kl)
 			{
@@ -433,15 +431,13 @@ namespace ThumbTackNS
 		}
 		#endregion
 
-		#region UTILIZE_BROWSA_BARS_STATUS_N_ADDRESSA_SCHTUFFZ
+		#region Browser status and address bars
 		//this method fills the address bar with an correct address
-		private void axWebBrowser1_Enter(object sender, System.EventArgs e)
+		private void axWebBrowser1_DownloadComplete(object sender, System.EventArgs e)
 		{
 			doThatStatusBarThang();
 
-			string s = axWebBrowser1.LocationURL.Replace("%20"," ");
-
-			textBoxAddressBar.Text = s;
+			textBoxAddressBar.Text = axWebBrowser1.LocationURL.Replace("%20"," ");
 		}
 
 		private void buttonOpenBrowser_Click(object sender, System.EventArgs e)
@@ -458,8 +454,8 @@ namespace ThumbTackNS
 		}
 		#endregion
 
-		#region XML_RELATAD_UTILES
-		//this method, wroks as it sounds, it loads and stores data from the selected xml file profile...
+		#region Theme files
+		// Loads the values of the chosen theme file and sets them on the display
 		bool loadSettingsFromXML(string xmlFileName)
 		{
 			string[] tempValues=new string[73];
@@ -493,17 +489,15 @@ namespace ThumbTackNS
 		}
 		#endregion
 
-		#region postXMLWorkingSettingsToDbAdmin
-		bool saveSettingsFromXML(string settingsFileName)
+		#region Save a theme
+		bool saveSettingsToXML(string settingsFileName)
 		{
 			try
 			{
-				string thisFile = settingsFileName + ".xml";
-				FileInfo settingsFile=null;
-				settingsFile =  new FileInfo(rootDirectory + "/xmlProfiles/" + thisFile);
-				StreamWriter q = settingsFile.CreateText();
-				q.Write(xmlLoadData);
-				q.Close();
+				FileInfo settingsFile = new FileInfo(rootDirectory + "/xmlProfiles/" + settingsFileName + ".xml");
+				StreamWriter writer = settingsFile.CreateText();
+				writer.Write(xmlLoadData);
+				writer.Close();
 			}
 			catch(Exception e)
 			{

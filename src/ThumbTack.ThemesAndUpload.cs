@@ -298,7 +298,7 @@ namespace ThumbTackNS
 							if(!xmlLoadData.Equals("")){
 								SaveSettingsDialog saveDialog = new SaveSettingsDialog();
 								if(saveDialog.ShowDialog()==DialogResult.OK){
-									if(saveSettingsFromXML(saveDialog.getFileName()))
+									if(saveSettingsToXML(saveDialog.getFileName()))
 										this.Text = "  ThumbTack - "+saveDialog.getFileName()+" Theme";
 									else
 										MessageBox.Show("The theme "+saveDialog.getFileName()+" could not be saved.", "Whoops", MessageBoxButtons.OK, MessageBoxIcon.Information);
