@@ -256,8 +256,8 @@ namespace ThumbTackNS
 		int numPicsPerPage;
 		int numberOfWholePages;
 		int remainingPics;
-		ArrayList imageFileInfoz;
-		FileInfo[] f;
+		ArrayList imageFileInfos;
+		FileInfo[] photoFiles;
 		ImageFormat imageFormat;
 		string previousIcon;
 		string homeIcon;

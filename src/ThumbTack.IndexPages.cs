@@ -9,12 +9,12 @@ namespace ThumbTackNS {
         #region Index page generation
 
 		private void generateAnIndexPage(int position,int rows, int cols, int index, bool isLastPage) {
-			object[] temp = this.imageFileInfoz.ToArray();
+			object[] photos = this.imageFileInfos.ToArray();
 			string printString = "<html>";
-			int tempCounter, tempCounter2;
+			int row, column;
 			bool lastPictureWritten = false;
-			FileInfo tempFileInfo;
-			StreamWriter sw;
+			FileInfo indexPage;
+			StreamWriter writer;
 
 			int previous=index-1;
 			int next=index+1;
@@ -111,23 +111,23 @@ namespace ThumbTackNS {
 			}
 			printString += "<div align=\"center\"><table border=\"" + this.tableBorderSize + "\" cellpadding=\"0\" cellspacing=\"" + this.cellSpacingSize + "\"bordercolor=\"" + this.tableBorderColorHex + "\" bgcolor=\"" + this.tableBackgroundColorHex + "\">";
 
-			for(tempCounter = 0 ; tempCounter < rows ; tempCounter++) 
+			for(row = 0 ; row < rows ; row++) 
 			{
 				printString+="<tr>";
-				for(tempCounter2 = 0 ; tempCounter2 < cols ; tempCounter2++) 
+				for(column = 0 ; column < cols ; column++) 
 				{
 					if(isLastPage && position==(numPics-1)) 
 					{
-						printString += "<td><a href=\"slides/" + ((FileInfo)temp[position]).Name.Substring(0,((FileInfo)temp[position]).Name.Length-4) 
-							+ pageExtension + "\"><img border=\""+ imageBorderSize + "\" src=\"thumbs/" + ((FileInfo)temp[position]).Name +"\"></a>";
+						printString += "<td><a href=\"slides/" + ((FileInfo)photos[position]).Name.Substring(0,((FileInfo)photos[position]).Name.Length-4) 
+							+ pageExtension + "\"><img border=\""+ imageBorderSize + "\" src=\"thumbs/" + ((FileInfo)photos[position]).Name +"\"></a>";
 						if(showFileNameUnderThmb)
 							if(checkBoxShowFileExtensions.Checked)
 							{
-								printString += "<p align = \"center\"><font color=\"" + this.fontColorHex +"\">" + ((FileInfo)temp[position]).Name +"</font></p>";
+								printString += "<p align = \"center\"><font color=\"" + this.fontColorHex +"\">" + ((FileInfo)photos[position]).Name +"</font></p>";
 							}
 							else
 							{
-								printString += "<p align = \"center\"><font color=\"" + this.fontColorHex +"\">" + ((FileInfo)temp[position]).Name.Substring(0,((FileInfo)temp[position]).Name.Length-4) +"</font></p>";
+								printString += "<p align = \"center\"><font color=\"" + this.fontColorHex +"\">" + ((FileInfo)photos[position]).Name.Substring(0,((FileInfo)photos[position]).Name.Length-4) +"</font></p>";
 
 							}
 							printString += "</td>";
@@ -136,15 +136,15 @@ namespace ThumbTackNS {
 					}
 					else
 					{
-						printString += "<td><a href=\"slides/" + ((FileInfo)temp[position]).Name.Substring(0,((FileInfo)temp[position]).Name.Length-4) + pageExtension + "\"><img border=\""+ imageBorderSize + "\" src=\"thumbs/" + ((FileInfo)temp[position]).Name +"\"></a>";
+						printString += "<td><a href=\"slides/" + ((FileInfo)photos[position]).Name.Substring(0,((FileInfo)photos[position]).Name.Length-4) + pageExtension + "\"><img border=\""+ imageBorderSize + "\" src=\"thumbs/" + ((FileInfo)photos[position]).Name +"\"></a>";
 						if(showFileNameUnderThmb)
 							if(checkBoxShowFileExtensions.Checked)
 							{
-								printString += "<p align = \"center\"><font color=\"" + this.fontColorHex +"\">" + ((FileInfo)temp[position]).Name +"</font></p>";
+								printString += "<p align = \"center\"><font color=\"" + this.fontColorHex +"\">" + ((FileInfo)photos[position]).Name +"</font></p>";
 							}
 							else
 							{
-								printString += "<p align = \"center\"><font color=\"" + this.fontColorHex +"\">" + ((FileInfo)temp[position]).Name.Substring(0,((FileInfo)temp[position]).Name.Length-4) +"</font></p>";
+								printString += "<p align = \"center\"><font color=\"" + this.fontColorHex +"\">" + ((FileInfo)photos[position]).Name.Substring(0,((FileInfo)photos[position]).Name.Length-4) +"</font></p>";
 
 							}
 
@@ -163,13 +163,13 @@ namespace ThumbTackNS {
 			printString += "<p align=\"right\"><a href=\"http://www.thumbgallery.example\"><img border=\"0\" src=\"thumbTack.gif\"></a></p>";
 			printString+="</body></html>";
 			if(index == 0)
-				tempFileInfo = new FileInfo(this.destinationString + "/" + this.pageNames + this.pageExtension);
+				indexPage = new FileInfo(this.destinationString + "/" + this.pageNames + this.pageExtension);
 			else
-				tempFileInfo = new FileInfo(this.destinationString + "/" + this.pageNames +""+ index+ this.pageExtension);
+				indexPage = new FileInfo(this.destinationString + "/" + this.pageNames +""+ index+ this.pageExtension);
 			
-			sw = tempFileInfo.CreateText();
-			sw.Write(printString);
-			sw.Close();
+			writer = indexPage.CreateText();
+			writer.Write(printString);
+			writer.Close();
 		}
 
         #endregion

@@ -14,54 +14,54 @@ namespace ThumbTackNS
         private void loopThruPicsCreateEverything()
         {
             String imageName = "";
-            ArrayList titlez = new ArrayList();
-            ArrayList commentz = new ArrayList();
-            ArrayList exifDataz = new ArrayList();
-            imageFileInfoz = new ArrayList();
+            ArrayList titles = new ArrayList();
+            ArrayList comments = new ArrayList();
+            ArrayList exifDataStrings = new ArrayList();
+            imageFileInfos = new ArrayList();
             String[] theLinkGifs = new String[5];
             int selectedIndex = this.comboBoxIconChooser.SelectedIndex;
-            String sizePrefix = "";
+            String iconPrefix = "";
             if( selectedIndex > 9 )
             {
-                sizePrefix = selectedIndex.ToString();
+                iconPrefix = selectedIndex.ToString();
             }
             else
             {
-                if( selectedIndex == -1 ) sizePrefix = "00";
-                if( selectedIndex == 0 ) sizePrefix = "00";
-                if( selectedIndex == 1 ) sizePrefix = "01";
-                if( selectedIndex == 2 ) sizePrefix = "02";
-                if( selectedIndex == 3 ) sizePrefix = "03";
-                if( selectedIndex == 4 ) sizePrefix = "04";
-                if( selectedIndex == 5 ) sizePrefix = "05";
-                if( selectedIndex == 6 ) sizePrefix = "06";
-                if( selectedIndex == 7 ) sizePrefix = "07";
-                if( selectedIndex == 8 ) sizePrefix = "08";
-                if( selectedIndex == 9 ) sizePrefix = "09";
+                if( selectedIndex == -1 ) iconPrefix = "00";
+                if( selectedIndex == 0 ) iconPrefix = "00";
+                if( selectedIndex == 1 ) iconPrefix = "01";
+                if( selectedIndex == 2 ) iconPrefix = "02";
+                if( selectedIndex == 3 ) iconPrefix = "03";
+                if( selectedIndex == 4 ) iconPrefix = "04";
+                if( selectedIndex == 5 ) iconPrefix = "05";
+                if( selectedIndex == 6 ) iconPrefix = "06";
+                if( selectedIndex == 7 ) iconPrefix = "07";
+                if( selectedIndex == 8 ) iconPrefix = "08";
+                if( selectedIndex == 9 ) iconPrefix = "09";
             }
-            this.previousIcon = sizePrefix.ToString() + "pp";
-            this.homeIcon = sizePrefix + "hh";
-            this.nextIcon = sizePrefix + "nn";
-            this.disabledPreviousIcon = sizePrefix.ToString() + "dp";
-            this.disabledNextIcon = sizePrefix.ToString() + "dn";
-            theLinkGifs[0] = sizePrefix.ToString() + "pp";
-            theLinkGifs[1] = sizePrefix + "hh";
-            theLinkGifs[2] = sizePrefix + "nn";
-            theLinkGifs[3] = sizePrefix.ToString() + "dp";
-            theLinkGifs[4] = sizePrefix.ToString() + "dn";
+            this.previousIcon = iconPrefix + "pp";
+            this.homeIcon = iconPrefix + "hh";
+            this.nextIcon = iconPrefix + "nn";
+            this.disabledPreviousIcon = iconPrefix + "dp";
+            this.disabledNextIcon = iconPrefix + "dn";
+            theLinkGifs[0] = iconPrefix + "pp";
+            theLinkGifs[1] = iconPrefix + "hh";
+            theLinkGifs[2] = iconPrefix + "nn";
+            theLinkGifs[3] = iconPrefix + "dp";
+            theLinkGifs[4] = iconPrefix + "dn";
 
             // write out all the 'next' and 'previous' GIFs so we dont have to explictly check for these 
             writeTheLinkGifs(theLinkGifs);
             // create the thumbs directory
-            DirectoryInfo thumbDirectory = new DirectoryInfo(destinationString + ("/" + "thumbs"));
+            DirectoryInfo thumbDirectory = new DirectoryInfo(destinationString + "/thumbs");
             thumbDirectory.Create();
             // create the slides directory
-            DirectoryInfo slidesDirectory = new DirectoryInfo(destinationString + ("/" + "slides"));
+            DirectoryInfo slidesDirectory = new DirectoryInfo(destinationString + "/slides");
             slidesDirectory.Create();
             // create the originals directory
             if (checkBoxCopyOriginals.Checked == true)
             {
-                DirectoryInfo originalsDirectory = new DirectoryInfo(destinationString + ("/" + "originals"));
+                DirectoryInfo originalsDirectory = new DirectoryInfo(destinationString + "/originals");
                 originalsDirectory.Create();
             }
             // create a callback for creating the thumbnails
@@ -69,13 +69,13 @@ namespace ThumbTackNS
             ArrayList allFilesFromEveryDirectory = new ArrayList();
             // Get the files from the current directory
             FileInfo[] allFiles;
-            DirectoryInfo thumbNailDirectory = new DirectoryInfo(sourceString);
-            allFiles = thumbNailDirectory.GetFiles();
+            DirectoryInfo sourceDirectory = new DirectoryInfo(sourceString);
+            allFiles = sourceDirectory.GetFiles();
             for (int i = 0; i < (allFiles).Length; i++) allFilesFromEveryDirectory.Add(allFiles[i]);
             // Get the files from the subdirectories
             if (processSubdirectories == true)
             {
-                foreach( DirectoryInfo d in thumbNailDirectory.GetDirectories() )
+                foreach( DirectoryInfo d in sourceDirectory.GetDirectories() )
                 {
                     allFiles = d.GetFiles();
                     for (int i = 0; i < allFiles.Length; i++) allFilesFromEveryDirectory.Add(allFiles[i]);
@@ -114,12 +114,12 @@ namespace ThumbTackNS
             }
 
             int counter = 0;
-            f = new FileInfo[allFilesReferenced.Length];
+            photoFiles = new FileInfo[allFilesReferenced.Length];
             for (int i = 0; i < allFilesReferenced.Length; i++)
             {
                 if (imageTypesToFilter.ContainsValue(allFilesReferenced[i].Extension) == true)
                 {
-                    f[counter] = allFilesReferenced[i];
+                    photoFiles[counter] = allFilesReferenced[i];
                     counter++;
                 }
             }
@@ -150,19 +150,19 @@ namespace ThumbTackNS
                 if (orderByName == true)
                 {
                     for (int i = 0; i < counter; i++)
-                        sortingString[i] = f[i].Name;
+                        sortingString[i] = photoFiles[i].Name;
                 }
                 else if (orderByDate == true)
                 {
                     for (int i = 0; i < counter; i++)
-                        sortingString[i] = f[i].LastWriteTime.ToUniversalTime().ToFileTime().ToString();
+                        sortingString[i] = photoFiles[i].LastWriteTime.ToUniversalTime().ToFileTime().ToString();
                 }
                 else // Sort by Size
                 {
                     for (int i = 0; i < counter; i++)
-                        sortingString[i] = f[i].Length.ToString("D20");
+                        sortingString[i] = photoFiles[i].Length.ToString("D20");
                 }
-                Array.Sort(sortingString, f);
+                Array.Sort(sortingString, photoFiles);
             }
             catch (Exception) 
             {
@@ -179,8 +179,8 @@ namespace ThumbTackNS
             {
                 try
                 {
-                    Image originalImage = Image.FromFile(f[i].FullName);
-                    String fileType = f[i].Extension;
+                    Image originalImage = Image.FromFile(photoFiles[i].FullName);
+                    String fileType = photoFiles[i].Extension;
                     switch (fileType)
                     {
                         case ".JPG":            case ".jpg":            case ".Jpg":
@@ -220,42 +220,42 @@ namespace ThumbTackNS
                         thumbNail = addStampToTheImage(thumbNail, true);
                     }
 
-                    // Add to imageFileInfoz
+                    // Add to imageFileInfos
                     if (addTitlesComments == false)
-                        imageFileInfoz.Add(f[i]);
+                        imageFileInfos.Add(photoFiles[i]);
 
                     bool goAroundForThisPic = true;
                     while (addTitlesComments == true)
                     {
                         EditPhotosDialog editPhotos = new EditPhotosDialog();
                         editPhotos.setImage(thumbNail);
-                        DialogResult yerResult = editPhotos.ShowDialog();
-                        if (yerResult == DialogResult.OK)
+                        DialogResult result = editPhotos.ShowDialog();
+                        if (result == DialogResult.OK)
                         {
                             goAroundForThisPic = true;
-                            titlez.Add(editPhotos.getTitle());
-                            commentz.Add(this.formatComments(editPhotos.getComments()));
-                            imageFileInfoz.Add(f[i]);
+                            titles.Add(editPhotos.getTitle());
+                            comments.Add(this.formatComments(editPhotos.getComments()));
+                            imageFileInfos.Add(photoFiles[i]);
                             editPhotos.Dispose();
                             doThatStatusBarThang();
                             break;
                         }
-                        else if (yerResult == DialogResult.Ignore)
+                        else if (result == DialogResult.Ignore)
                         {
                             goAroundForThisPic = false;
                             editPhotos.Dispose();
                             break;
                         }
-                        else if (yerResult == DialogResult.Cancel)
+                        else if (result == DialogResult.Cancel)
                         {
                             this.addTitlesComments = false;
-                            titlez.Add(editPhotos.getTitle());
-                            commentz.Add(this.formatComments(editPhotos.getComments()));
-                            imageFileInfoz.Add(f[i]);
+                            titles.Add(editPhotos.getTitle());
+                            comments.Add(this.formatComments(editPhotos.getComments()));
+                            imageFileInfos.Add(photoFiles[i]);
                             editPhotos.Dispose();
                             break;
                         }
-                        else if (yerResult == DialogResult.Yes)
+                        else if (result == DialogResult.Yes)
                         {
                             Image turned = (Image)originalImage.Clone(); // libgdiplus cannot turn a 24-bit image it has drawn from
                             if (thumbNail != originalImage) originalImage.Dispose();
@@ -264,7 +264,7 @@ namespace ThumbTackNS
                             thumbNail.RotateFlip(RotateFlipType.Rotate90FlipNone);
                             continue;
                         }
-                        else if (yerResult == DialogResult.No)
+                        else if (result == DialogResult.No)
                         {
                             originalImage.RotateFlip(RotateFlipType.RotateNoneFlipX);
                             if (thumbNail != originalImage) thumbNail.RotateFlip(RotateFlipType.RotateNoneFlipX);
@@ -274,8 +274,8 @@ namespace ThumbTackNS
                     }
 
                     // This is the catch if we wanted to have file names in the slide and thumb names be different / like if there were duplicates
-                    String getFileNameWithoutExtension = (f[i].Name).Substring(0, (f[i].Name).Length - 4);
-                    imageName = getFileNameWithoutExtension + "TT" + f[i].Extension;
+                    String fileNameWithoutExtension = photoFiles[i].Name.Substring(0, photoFiles[i].Name.Length - 4);
+                    imageName = fileNameWithoutExtension + "TT" + photoFiles[i].Extension;
                     if (nameChecker.ContainsValue(imageName) == true)
                     {
                         if (duplicateFiles == false)
@@ -289,7 +289,7 @@ namespace ThumbTackNS
                     // Save all the files if checked
                     if (copyAllFiles == true)
                     {
-                        String originalFilepathString = destinationString + "/originals/" + f[i].Name;
+                        String originalFilepathString = destinationString + "/originals/" + photoFiles[i].Name;
                         originalImage.Save(originalFilepathString, imageFormat);
                     }
 
@@ -299,7 +299,7 @@ namespace ThumbTackNS
                     {
 
                         // Save the thumbnail image
-                        String thumbnailFilepathString = destinationString + "/thumbs/" + f[i].Name;
+                        String thumbnailFilepathString = destinationString + "/thumbs/" + photoFiles[i].Name;
                         thumbNail.Save(thumbnailFilepathString, imageFormat);
                         // Get rid of the thumbnail resource, we're done with it
                         if (thumbNail != originalImage)
@@ -313,7 +313,7 @@ namespace ThumbTackNS
                             for (int j = 0; j < this.counterEXIFArray; j++)
                                 exifString += tempEXIFData[j].ToString();
 
-                            exifDataz.Add(exifString);
+                            exifDataStrings.Add(exifString);
                         }
                         
 
@@ -370,7 +370,7 @@ namespace ThumbTackNS
                 catch (Exception) 
                 {
                     unreadableFiles = true;
-                    badFileNames += f[i].Name + ", ";
+                    badFileNames += photoFiles[i].Name + ", ";
                 }
             }
 
@@ -379,11 +379,11 @@ namespace ThumbTackNS
 
 
             // Regenerate the number of pics, just in case the user skipped some
-            numPics = imageFileInfoz.Count;
+            numPics = imageFileInfos.Count;
             numberOfWholePages = numPics / numPicsPerPage;
 
             // Generate the slide pages
-            generateAllTheSlidePages(imageFileInfoz, titlez, commentz, exifDataz);
+            generateAllTheSlidePages(imageFileInfos, titles, comments, exifDataStrings);
             // Now create the proper ammont of thumbnails pages
             calculateAndCreateProperPages();
         }
@@ -484,7 +484,7 @@ namespace ThumbTackNS
 
             }
             catch (Exception) { ;}
-            return returnString.ToString();
+            return returnString;
         }
         
         private void checkBoxGetEXIFData_CheckedChanged(object sender, System.EventArgs e)
