@@ -237,7 +237,7 @@ namespace ThumbTackNS
                             comments.Add(this.formatComments(editPhotos.getComments()));
                             imageFileInfos.Add(photoFiles[i]);
                             editPhotos.Dispose();
-                            doThatStatusBarThang();
+                            runTheProgressBar();
                             break;
                         }
                         else if (result == DialogResult.Ignore)

@@ -435,7 +435,7 @@ namespace ThumbTackNS
 		//this method fills the address bar with an correct address
 		private void axWebBrowser1_DownloadComplete(object sender, System.EventArgs e)
 		{
-			doThatStatusBarThang();
+			runTheProgressBar();
 
 			textBoxAddressBar.Text = axWebBrowser1.LocationURL.Replace("%20"," ");
 		}

@@ -13,11 +13,10 @@ namespace ThumbTackNS
 {
 	public partial class ThumbTack : System.Windows.Forms.Form
 	{
-		private bool adjustSettingsOnVisualFromXML(String[] valuesToSetIn){
-			if(valuesToSetIn[72] == null) return false; // too few values: change nothing
+		private bool adjustSettingsOnVisualFromXML(String[] values){
+			if(values[72] == null) return false; // too few values: change nothing
 			try{
 				
-				String[]values = valuesToSetIn;
 				if(values[0].Equals("True")) checkBoxCopyOriginals.Checked=true;
 				else checkBoxCopyOriginals.Checked=false;
 
@@ -66,13 +65,13 @@ namespace ThumbTackNS
 				String fontName = fontString.Substring(0,lastIndex);
 				float fontSize = float.Parse(fontString.Substring(lastIndex+1));
 				
-				Font fonty;
+				Font font;
 				try{
-					fonty = new Font(fontName,fontSize);
+					font = new Font(fontName,fontSize);
 				}catch(Exception){
-					fonty = new Font("MS Sans Serif",26.0f);
+					font = new Font("MS Sans Serif",26.0f);
 				}
-				textFont = fonty;
+				textFont = font;
 				fontDialog1.Font = textFont;
 				labelFontPreview.Font = textFont;
 
@@ -121,8 +120,8 @@ namespace ThumbTackNS
 				textBoxPageName.Text=values[36];
 				textBoxPageExtension.Text=values[37];
 
-				if(!values[38].ToString().Equals("*")) textBoxFTPServer.Text=values[38];
-				if(!values[39].ToString().Equals("*")) textBoxFTPUserName.Text=values[39];
+				if(!values[38].Equals("*")) textBoxFTPServer.Text=values[38];
+				if(!values[39].Equals("*")) textBoxFTPUserName.Text=values[39];
 				textBoxFTPPort.Text=values[41];
 
 				if(values[42].Equals("True")) checkBoxGetEXIFData.Checked=true;
@@ -223,7 +222,7 @@ namespace ThumbTackNS
 			return true;
 		}
 
-		private void doThatStatusBarThang(){
+		private void runTheProgressBar(){
 			for(int i=0;i<7000;i++)
 				progressBar1.PerformStep();
 			progressBar1.Value=0;
@@ -282,7 +281,7 @@ namespace ThumbTackNS
 						this.Text = "  ThumbTack - "+s+" Theme";
 					else
 						MessageBox.Show("The theme "+s+" could not be loaded.", "Whoops", MessageBoxButtons.OK, MessageBoxIcon.Information);
-					doThatStatusBarThang();
+					runTheProgressBar();
 					tabs.SelectedIndex=1;
 				}
 				loadDialog.Dispose();
@@ -302,7 +301,7 @@ namespace ThumbTackNS
 										this.Text = "  ThumbTack - "+saveDialog.getFileName()+" Theme";
 									else
 										MessageBox.Show("The theme "+saveDialog.getFileName()+" could not be saved.", "Whoops", MessageBoxButtons.OK, MessageBoxIcon.Information);
-									doThatStatusBarThang();
+									runTheProgressBar();
 								}
 								saveDialog.Dispose();
 							}
@@ -328,7 +327,7 @@ namespace ThumbTackNS
 					String s = deleteDialog.getSelectedProfile();
 					FileInfo fileToDelete = new FileInfo(rootDirectory+"/xmlProfiles/"+s+".xml");
 					fileToDelete.Delete();
-					doThatStatusBarThang();
+					runTheProgressBar();
 				}
 				deleteDialog.Dispose();
 			}catch(Exception e2){
@@ -422,60 +421,60 @@ namespace ThumbTackNS
 				newFolder = textBoxFTPNewFolder.Text;
 			});
 
-			FtpUpload updater = new FtpUpload(this);
+			FtpUpload uploader = new FtpUpload(this);
 			try{
 				BeginInvoke((MethodInvoker)delegate{ labelFTPWhatsUp.Text="   Connecting..."; });
 				int port = int.Parse(portText);
-				updater.setDebug(false);
-				updater.setRemoteHost(server);
-				updater.setUserName(user);
-				updater.setPassword(password);
-				updater.setRemotePort(port);
-				updater.login();
+				uploader.setDebug(false);
+				uploader.setRemoteHost(server);
+				uploader.setUserName(user);
+				uploader.setPassword(password);
+				uploader.setRemotePort(port);
+				uploader.login();
 
 				if(makeNewFolder){
-					updater.mkdir(newFolder);
-					updater.chdir(newFolder);
+					uploader.mkdir(newFolder);
+					uploader.chdir(newFolder);
 				}
-				updater.setBinaryMode(true);
+				uploader.setBinaryMode(true);
 				BeginInvoke((MethodInvoker)delegate{ labelFTPWhatsUp.Text="   Uploading..."; });
 				System.IO.DirectoryInfo directory = new DirectoryInfo(destinationString+"/"+photoSetToUpload);
 				System.IO.FileInfo[] files = directory.GetFiles();
 				for(int count=0; count<files.Length; count++){
-					updater.upload(files[count].FullName);
+					uploader.upload(files[count].FullName);
 				}
 
-				System.IO.DirectoryInfo directory2 = new DirectoryInfo(destinationString+"/"+photoSetToUpload+"/gifs");
-				System.IO.FileInfo[] files2 = directory2.GetFiles();
-				updater.mkdir("gifs");
-				updater.chdir("gifs");
-				for(int count=0; count<files2.Length; count++){
-					updater.upload(files2[count].FullName);
+				System.IO.DirectoryInfo gifsDirectory = new DirectoryInfo(destinationString+"/"+photoSetToUpload+"/gifs");
+				System.IO.FileInfo[] gifFiles = gifsDirectory.GetFiles();
+				uploader.mkdir("gifs");
+				uploader.chdir("gifs");
+				for(int count=0; count<gifFiles.Length; count++){
+					uploader.upload(gifFiles[count].FullName);
 				}
 
-				System.IO.DirectoryInfo directory3 = new DirectoryInfo(destinationString+"/"+photoSetToUpload+"/slides");
-				System.IO.FileInfo[] files3 = directory3.GetFiles();
-				updater.chdir("..");
-				updater.mkdir("slides");
-				updater.chdir("slides");
-				for(int count=0; count<files3.Length; count++){
-					updater.upload(files3[count].FullName);
+				System.IO.DirectoryInfo slidesDirectory = new DirectoryInfo(destinationString+"/"+photoSetToUpload+"/slides");
+				System.IO.FileInfo[] slideFiles = slidesDirectory.GetFiles();
+				uploader.chdir("..");
+				uploader.mkdir("slides");
+				uploader.chdir("slides");
+				for(int count=0; count<slideFiles.Length; count++){
+					uploader.upload(slideFiles[count].FullName);
 				}
 				
-				System.IO.DirectoryInfo directory4 = new DirectoryInfo(destinationString+"/"+photoSetToUpload+"/thumbs");
-				System.IO.FileInfo[] files4 = directory4.GetFiles();
-				updater.chdir("..");
-				updater.mkdir("thumbs");
-				updater.chdir("thumbs");
-				for(int count=0; count<files4.Length; count++){
-					updater.upload(files4[count].FullName);
+				System.IO.DirectoryInfo thumbsDirectory = new DirectoryInfo(destinationString+"/"+photoSetToUpload+"/thumbs");
+				System.IO.FileInfo[] thumbFiles = thumbsDirectory.GetFiles();
+				uploader.chdir("..");
+				uploader.mkdir("thumbs");
+				uploader.chdir("thumbs");
+				for(int count=0; count<thumbFiles.Length; count++){
+					uploader.upload(thumbFiles[count].FullName);
 				}
 
-				updater.close();
+				uploader.close();
 				BeginInvoke((MethodInvoker)delegate{ labelFTPWhatsUp.Text = "   Finished Uploading..."; });
 			}catch(Exception e){
 				BeginInvoke((MethodInvoker)delegate{ labelFTPWhatsUp.Text = "   Upload failed..."; });
-				try{updater.close();}catch(Exception inner){inner.ToString();}
+				try{uploader.close();}catch(Exception inner){inner.ToString();}
 			}
 			Thread.CurrentThread.Abort(); // this upload's own thread: another upload may have started since
 		}
@@ -534,20 +533,20 @@ namespace ThumbTackNS
 				for(int i=0;i<subDirs.Length;i++){
 					ArrayList htmlPages = new ArrayList();
 					bool isSlideDirectory = false;
-					String nameOfSlide="";
+					String albumName="";
 					String htmlPath="";
-					FileInfo []convertedImages = subDirs[i].GetFiles();
-					for(int j=0; j<convertedImages.Length; j++){
-						String pathOfFile = convertedImages[j].FullName;
+					FileInfo []albumFiles = subDirs[i].GetFiles();
+					for(int j=0; j<albumFiles.Length; j++){
+						String pathOfFile = albumFiles[j].FullName;
 						int iLastSlash = pathOfFile.LastIndexOf(Path.DirectorySeparatorChar);
 						htmlPath = pathOfFile.Substring(0,iLastSlash);
 						String dirPath = pathOfFile.Substring(0,iLastSlash);
 						int iLastSlash2 = dirPath.LastIndexOf(Path.DirectorySeparatorChar);
-						nameOfSlide = dirPath.Substring(iLastSlash2+1,dirPath.Length-iLastSlash2-1);
+						albumName = dirPath.Substring(iLastSlash2+1,dirPath.Length-iLastSlash2-1);
 			
-						if(convertedImages[j].Extension.Equals(".htm") || convertedImages[j].Extension.Equals(".html")){
+						if(albumFiles[j].Extension.Equals(".htm") || albumFiles[j].Extension.Equals(".html")){
 							isSlideDirectory=true;
-							htmlPages.Add(convertedImages[j].Name);
+							htmlPages.Add(albumFiles[j].Name);
 						}
 					}
 				
@@ -557,7 +556,7 @@ namespace ThumbTackNS
 						
 						String aHref = htmlPath+"/"+firstHtmlPage;
 						output +="<a href=\""+aHref+"\"><font face=\"Microsoft Sans Serif\" size=\"2\" color=\"#FFFFFF\"><b>";
-						output += nameOfSlide;
+						output += albumName;
 						output += "</b></font></a>";
 						if(count <=1)
 							output += "&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp&nbsp";
