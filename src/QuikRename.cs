@@ -382,7 +382,7 @@ namespace ThumbTackNS
 			this.buttonGo.Name = "buttonGo";
 			this.buttonGo.Size = new System.Drawing.Size(23, 22);
 			this.buttonGo.TabIndex = 16;
-			this.buttonGo.Click += new System.EventHandler(this.buttonGo_Click_1);
+			this.buttonGo.Click += new System.EventHandler(this.buttonGo_Click);
 			// 
 			// textBoxAddress
 			// 
@@ -393,7 +393,7 @@ namespace ThumbTackNS
 			this.textBoxAddress.Size = new System.Drawing.Size(712, 21);
 			this.textBoxAddress.TabIndex = 15;
 			this.textBoxAddress.Text = "";
-			this.textBoxAddress.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBoxAddress_KeyPress_1);
+			this.textBoxAddress.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBoxAddress_KeyPress);
 			// 
 			// toolBar2
 			// 
@@ -413,7 +413,7 @@ namespace ThumbTackNS
 			this.toolBar2.ShowToolTips = true;
 			this.toolBar2.Size = new System.Drawing.Size(792, 33);
 			this.toolBar2.TabIndex = 21;
-			this.toolBar2.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler(this.toolBar2_ButtonClick_1);
+			this.toolBar2.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler(this.toolBar2_ButtonClick);
 			// 
 			// toolBarButtonBack1
 			// 
@@ -494,7 +494,7 @@ namespace ThumbTackNS
 			this.buttonDeleteCurrent.Name = "buttonDeleteCurrent";
 			this.buttonDeleteCurrent.Size = new System.Drawing.Size(67, 23);
 			this.buttonDeleteCurrent.TabIndex = 17;
-			this.buttonDeleteCurrent.Click += new System.EventHandler(this.buttonDeleteCurrent_Click_1);
+			this.buttonDeleteCurrent.Click += new System.EventHandler(this.buttonDeleteCurrent_Click);
 			// 
 			// QuikRename
 			// 
@@ -1002,7 +1002,7 @@ namespace ThumbTackNS
 
 
 
-		private void toolBar2_ButtonClick_1(object sender, System.Windows.Forms.ToolBarButtonClickEventArgs e)
+		private void toolBar2_ButtonClick(object sender, System.Windows.Forms.ToolBarButtonClickEventArgs e)
 		{
 			Cursor.Current = Cursors.WaitCursor;
 
@@ -1122,7 +1122,7 @@ namespace ThumbTackNS
 			}
 		}
 
-		private void buttonGo_Click_1(object sender, System.EventArgs e)
+		private void buttonGo_Click(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -1133,7 +1133,7 @@ namespace ThumbTackNS
 			}
 		}
 
-		private void textBoxAddress_KeyPress_1(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		private void textBoxAddress_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			
 			try
@@ -1181,7 +1181,7 @@ namespace ThumbTackNS
 			}
 		}
 
-		private void buttonDeleteCurrent_Click_1(object sender, System.EventArgs e)
+		private void buttonDeleteCurrent_Click(object sender, System.EventArgs e)
 		{
 			try
 			{

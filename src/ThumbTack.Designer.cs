@@ -166,8 +166,8 @@ namespace ThumbTackNS
 			this.menuItemSaveTheme = new System.Windows.Forms.MenuItem();
 			this.menuItemDeleteTheme = new System.Windows.Forms.MenuItem();
 			this.menuItemHelp = new System.Windows.Forms.MenuItem();
-			this.menuItem2 = new System.Windows.Forms.MenuItem();
-			this.menuItem1 = new System.Windows.Forms.MenuItem();
+			this.menuItemGettingStarted = new System.Windows.Forms.MenuItem();
+			this.menuItemHelpGuide = new System.Windows.Forms.MenuItem();
 			this.menuItemVersionInfo = new System.Windows.Forms.MenuItem();
 			this.contextMenuTree = new System.Windows.Forms.ContextMenu();
 			this.menuItemRemove = new System.Windows.Forms.MenuItem();
@@ -218,7 +218,7 @@ namespace ThumbTackNS
 			this.label17 = new System.Windows.Forms.Label();
 			this.textBoxFTPUserName = new System.Windows.Forms.TextBox();
 			this.label16 = new System.Windows.Forms.Label();
-			this.button1 = new System.Windows.Forms.Button();
+			this.buttonFTPUpload = new System.Windows.Forms.Button();
 			this.textBoxFTPServer = new System.Windows.Forms.TextBox();
 			this.labelFTPWhatsUp = new System.Windows.Forms.Label();
 			this.outputView = new System.Windows.Forms.TabPage();
@@ -1364,7 +1364,7 @@ namespace ThumbTackNS
 			this.checkBoxShowFileNameOnSlide.Size = new System.Drawing.Size(168, 16);
 			this.checkBoxShowFileNameOnSlide.TabIndex = 3;
 			this.checkBoxShowFileNameOnSlide.Text = "Show File Name On Slide";
-			this.checkBoxShowFileNameOnSlide.CheckedChanged += new System.EventHandler(this.checkBoxShowFileName_CheckedChanged);
+			this.checkBoxShowFileNameOnSlide.CheckedChanged += new System.EventHandler(this.checkBoxShowFileNameOnSlide_CheckedChanged);
 			// 
 			// groupBoxEXIFStuff
 			// 
@@ -1897,22 +1897,22 @@ namespace ThumbTackNS
 			// 
 			this.menuItemHelp.Index = 1;
 			this.menuItemHelp.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-																						 this.menuItem2,
-																						 this.menuItem1,
+																						 this.menuItemGettingStarted,
+																						 this.menuItemHelpGuide,
 																						 this.menuItemVersionInfo});
 			this.menuItemHelp.Text = "Help";
 			// 
-			// menuItem2
+			// menuItemGettingStarted
 			// 
-			this.menuItem2.Index = 0;
-			this.menuItem2.Text = "Getting Started";
-			this.menuItem2.Click += new System.EventHandler(this.menuItem2_Click);
+			this.menuItemGettingStarted.Index = 0;
+			this.menuItemGettingStarted.Text = "Getting Started";
+			this.menuItemGettingStarted.Click += new System.EventHandler(this.menuItemGettingStarted_Click);
 			// 
-			// menuItem1
+			// menuItemHelpGuide
 			// 
-			this.menuItem1.Index = 1;
-			this.menuItem1.Text = "Help Guide";
-			this.menuItem1.Click += new System.EventHandler(this.menuItem1_Click);
+			this.menuItemHelpGuide.Index = 1;
+			this.menuItemHelpGuide.Text = "Help Guide";
+			this.menuItemHelpGuide.Click += new System.EventHandler(this.menuItemHelpGuide_Click);
 			// 
 			// menuItemVersionInfo
 			// 
@@ -2364,7 +2364,7 @@ namespace ThumbTackNS
 																					  this.label17,
 																					  this.textBoxFTPUserName,
 																					  this.label16,
-																					  this.button1,
+																					  this.buttonFTPUpload,
 																					  this.textBoxFTPServer,
 																					  this.labelFTPWhatsUp});
 			this.groupBoxFTP.Location = new System.Drawing.Point(16, 168);
@@ -2460,16 +2460,16 @@ namespace ThumbTackNS
 			this.label16.TabIndex = 2;
 			this.label16.Text = "FTP Server Address";
 			// 
-			// button1
+			// buttonFTPUpload
 			// 
-			this.button1.BackColor = System.Drawing.Color.DarkGray;
-			this.button1.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-			this.button1.Image = ((System.Drawing.Bitmap)(resources.GetObject("button1.Image")));
-			this.button1.Location = new System.Drawing.Point(168, 232);
-			this.button1.Name = "button1";
-			this.button1.Size = new System.Drawing.Size(51, 23);
-			this.button1.TabIndex = 7;
-			this.button1.Click += new System.EventHandler(this.button1_Click);
+			this.buttonFTPUpload.BackColor = System.Drawing.Color.DarkGray;
+			this.buttonFTPUpload.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+			this.buttonFTPUpload.Image = ((System.Drawing.Bitmap)(resources.GetObject("buttonFTPUpload.Image")));
+			this.buttonFTPUpload.Location = new System.Drawing.Point(168, 232);
+			this.buttonFTPUpload.Name = "buttonFTPUpload";
+			this.buttonFTPUpload.Size = new System.Drawing.Size(51, 23);
+			this.buttonFTPUpload.TabIndex = 7;
+			this.buttonFTPUpload.Click += new System.EventHandler(this.buttonFTPUpload_Click);
 			// 
 			// textBoxFTPServer
 			// 

@@ -157,8 +157,8 @@ namespace ThumbTackNS
 		private System.Windows.Forms.MenuItem menuItemSaveTheme;
 		private System.Windows.Forms.MenuItem menuItemDeleteTheme;
 		private System.Windows.Forms.MenuItem menuItemHelp;
-		private System.Windows.Forms.MenuItem menuItem2;
-		private System.Windows.Forms.MenuItem menuItem1;
+		private System.Windows.Forms.MenuItem menuItemGettingStarted;
+		private System.Windows.Forms.MenuItem menuItemHelpGuide;
 		private System.Windows.Forms.MenuItem menuItemVersionInfo;
 		private System.Windows.Forms.ContextMenu contextMenuTree;
 		private System.Windows.Forms.MenuItem menuItemRemove;
@@ -209,7 +209,7 @@ namespace ThumbTackNS
 		private System.Windows.Forms.Label label17;
 		private System.Windows.Forms.TextBox textBoxFTPUserName;
 		private System.Windows.Forms.Label label16;
-		private System.Windows.Forms.Button button1;
+		private System.Windows.Forms.Button buttonFTPUpload;
 		private System.Windows.Forms.TextBox textBoxFTPServer;
 		private System.Windows.Forms.Label labelFTPWhatsUp;
 		private System.Windows.Forms.TabPage outputView;

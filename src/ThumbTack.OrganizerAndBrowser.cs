@@ -218,13 +218,13 @@ namespace ThumbTackNS
             }
         }
 
-        private void menuItem2_Click(object sender, System.EventArgs e)
+        private void menuItemGettingStarted_Click(object sender, System.EventArgs e)
         {
             Wizard1 wizard1 = new Wizard1(openFileDialog1, this.buttonGenerateHTML);
             if (wizard1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 this.textBoxSource.Text = wizard1.getSourcePath();
-                buttonGenerateHTML_Click(this, (EventArgs)null);
+                buttonGenerateHTML_Click(this, null);
             }
             wizard1.Dispose();
         }

@@ -412,7 +412,7 @@ namespace ThumbTackNS
 			}
 		}
 
-		private void checkBoxShowFileName_CheckedChanged(object sender, System.EventArgs e)
+		private void checkBoxShowFileNameOnSlide_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if(checkBoxShowFileNameOnSlide.Checked)
 			{

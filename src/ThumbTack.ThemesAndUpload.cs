@@ -335,7 +335,7 @@ namespace ThumbTackNS
 			}		
 		}
 
-		private void menuItem1_Click(object sender, System.EventArgs e) {
+		private void menuItemHelpGuide_Click(object sender, System.EventArgs e) {
 			try{
 				setBrowserPage(rootDirectory+"/help/index.html");
 			}catch(Exception){}
@@ -397,7 +397,7 @@ namespace ThumbTackNS
 			}
 		}
 
-		private void button1_Click(object sender, System.EventArgs e) {
+		private void buttonFTPUpload_Click(object sender, System.EventArgs e) {
 			try{
 				labelFTPWhatsUp.Text="";
 				ThreadStart starter = new ThreadStart(uploadToFTPServer);

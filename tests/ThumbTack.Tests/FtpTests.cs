@@ -40,7 +40,7 @@ namespace ThumbTack.Tests
 			Ui.Type(form, "textBoxFTPPassword", password);
 			Ui.Check(form, "checkBoxFTPNewFolder", true);
 			Ui.Type(form, "textBoxFTPNewFolder", folder);
-			Ui.Click(form, "button1");
+			Ui.Click(form, "buttonFTPUpload");
 			Thread upload = Ui.Get<Thread>(form, "startFTPUploadThread");
 			while (upload.IsAlive && Ui.Get<Label>(form, "labelFTPWhatsUp").Text == "") Application.DoEvents();
 			return upload;

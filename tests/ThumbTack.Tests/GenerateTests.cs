@@ -37,7 +37,7 @@ namespace ThumbTack.Tests
 				Assert.Contains("photo04.html", File.ReadAllText(album + "/slides/photo03.html"));
 				Assert.Equal(album + "/index.html", Ui.Get<TextBox>(form, "textBoxAddressBar").Text);
 				Assert.Equal(4, Ui.Get<TabControl>(form, "tabs").SelectedIndex);
-				Ui.Click(form, "menuItem1");
+				Ui.Click(form, "menuItemHelpGuide");
 				Ui.Click(form, "buttonCheckItOut");
 				Assert.Equal(album + "/index.html", Ui.Get<TextBox>(form, "textBoxAddressBar").Text);
 				using (Bitmap slide = new Bitmap(album + "/slides/photo01TT.jpg"))

@@ -53,13 +53,13 @@ namespace ThumbTack.Tests
 				Assert.Contains(dialogs.Seen, s => s.StartsWith("Version Info: ") && s.Contains("Version 2.0"));
 
 				Ui.Get<TabControl>(form, "tabs").SelectedIndex = 0;
-				Ui.Click(form, "menuItem1");
+				Ui.Click(form, "menuItemHelpGuide");
 				Assert.Equal(4, Ui.Get<TabControl>(form, "tabs").SelectedIndex);
 				Assert.Equal(run + "/help/index.html", Ui.Get<TextBox>(form, "textBoxAddressBar").Text);
 
 				string photos = Ui.Photos(2);
 				dialogs.On("ThumbTack - Getting Started", d => { Ui.Type(d, "textBoxSource", photos); Ui.Click(d, "buttonGenerate"); });
-				Ui.Click(form, "menuItem2");
+				Ui.Click(form, "menuItemGettingStarted");
 				Assert.Equal(photos, Ui.Get<TextBox>(form, "textBoxSource").Text);
 				Assert.True(File.Exists(run + "/My Photo Album/slides/photo02.html"));
 			}
