@@ -310,9 +310,9 @@ namespace ThumbTackNS
 		Color tableBorderColor;
 
 		// The organizer tree
-		TreeNodeCollection tnc;
-		TreeNode catNde;
-		Hashtable hCats;
+		TreeNodeCollection treeNodes;
+		TreeNode categoryNode;
+		Hashtable expandedCategories;
 		bool currentState;
 		string albumBeingDragged;
 		string sourceCategory = "";

@@ -146,9 +146,7 @@ namespace ThumbTackNS
         {
             if (colorDialogThumbTackBG.ShowDialog() == DialogResult.OK)
             {
-                Color color = colorDialogThumbTackBG.Color;
-                string chosenColor = System.Drawing.ColorTranslator.ToHtml(pageBackgroundColor);
-                setTheProgramColor(color);
+                setTheProgramColor(colorDialogThumbTackBG.Color);
             }
         }
 
@@ -241,13 +239,9 @@ namespace ThumbTackNS
         {
             object o = "";
 
-            SHDocVw.OLECMDID cmd = OLECMDID.OLECMDID_PRINT;
-            SHDocVw.OLECMDEXECOPT OLECMDEXECOPT_DONTPROMPTUSER = (SHDocVw.OLECMDEXECOPT)OLECMDEXECOPT.OLECMDEXECOPT_DONTPROMPTUSER;
-            SHDocVw.OLECMDEXECOPT OLECMDEXECOPT_PROMPTUSER = (SHDocVw.OLECMDEXECOPT)OLECMDEXECOPT.OLECMDEXECOPT_PROMPTUSER;
-
             if (!IsPrinterEnabled()) return;
 
-            this.axWebBrowser1.ExecWB(cmd, OLECMDEXECOPT_PROMPTUSER, ref o, ref o);
+            this.axWebBrowser1.ExecWB(OLECMDID.OLECMDID_PRINT, OLECMDEXECOPT.OLECMDEXECOPT_PROMPTUSER, ref o, ref o);
         }
 
         public void GotoURL(string theURL)
@@ -353,7 +347,7 @@ namespace ThumbTackNS
                 reader.Close();
                 DbConn.Close();
             }
-            catch (Exception ex) {ex=ex; DbConn.Close(); }
+            catch (Exception) { DbConn.Close(); }
         }
 
         #endregion Browser Stuff
@@ -376,7 +370,7 @@ namespace ThumbTackNS
                     DbConn.Close();
                     this.fillTheLinksCombo();
                 }
-                catch (Exception ex) { ex = ex; DbConn.Close(); }
+                catch (Exception) { DbConn.Close(); }
             }
         }
 
@@ -394,7 +388,7 @@ namespace ThumbTackNS
                 this.fillTheLinksCombo();
                 this.comboBoxLinks.Text = "";
             }
-            catch (Exception ex) { ex = ex; DbConn.Close(); }
+            catch (Exception) { DbConn.Close(); }
         }
 
         private OleDbCommand createNewOleCommand(String sql)
@@ -422,32 +416,32 @@ namespace ThumbTackNS
 
         private bool isTreeTop(TreeNode tn)
         {
-            if (tn.Text.Equals("Photo Album")) return true;
+            if (tn.Text.Equals(currentCollection)) return true;
             return false;
         }
 
         private bool isCategory(TreeNode tn)
         {
-            if (tn.Parent.Text.Equals("Photo Album")) return true;
+            if (tn.Parent.Text.Equals(currentCollection)) return true;
             return false;
         }
 
         private bool isAlbum(TreeNode tn)
         {
-            if (tn.Parent.Parent.Text.Equals("Photo Album")) return true;
+            if (tn.Parent.Parent.Text.Equals(currentCollection)) return true;
             return false;
         }
 
         private bool isPhoto(TreeNode tn)
         {
-            if (tn.Parent.Parent.Parent.Text.Equals("Photo Album")) return true;
+            if (tn.Parent.Parent.Parent.Text.Equals(currentCollection)) return true;
             return false;
         }
 
         private void fillTheTree()
         {
             topNode.ImageIndex = 0;
-            tnc = treeView.Nodes;
+            treeNodes = treeView.Nodes;
             try { DbConn.Close(); }
             catch (Exception ) { }
 
@@ -469,9 +463,9 @@ namespace ThumbTackNS
                 IEnumerator myEnumerator = categories.GetEnumerator();
                 while (myEnumerator.MoveNext())
                 {
-                    catNde = new TreeNode(myEnumerator.Current.ToString());
-                    catNde.ImageIndex = 1;
-                    catNde.SelectedImageIndex = 1;
+                    categoryNode = new TreeNode(myEnumerator.Current.ToString());
+                    categoryNode.ImageIndex = 1;
+                    categoryNode.SelectedImageIndex = 1;
                     oleCommand = createNewOleCommand("SELECT name, link FROM Albums WHERE category=?");
                     oleCommand.Parameters.Add(new OleDbParameter("@category", myEnumerator.Current.ToString()));
                     oleReader = oleCommand.ExecuteReader();
@@ -484,7 +478,7 @@ namespace ThumbTackNS
                         TreeNode myNewChild = new TreeNode(albumName);
                         myNewChild.ImageIndex = 3;
                         myNewChild.SelectedImageIndex = 3;
-                        catNde.Nodes.Add(myNewChild);
+                        categoryNode.Nodes.Add(myNewChild);
                         // Fill the Nodes with the picture names                      
                         try
                         {
@@ -504,16 +498,15 @@ namespace ThumbTackNS
                         catch (Exception ) {  }
                     }
                     oleReader.Close();
-                    topNode.Nodes.Add(catNde);
+                    topNode.Nodes.Add(categoryNode);
                 }
-                tnc.Add(topNode);
+                treeNodes.Add(topNode);
                 topNode.Expand();
                 DbConn.Close();
             }
-            catch (Exception selectErr)
+            catch (Exception)
             {
                 DbConn.Close();
-                selectErr = selectErr;
             }
         }
 
@@ -590,14 +583,13 @@ namespace ThumbTackNS
             try
             {
                 TreeNode selectedNode = treeView.GetNodeAt(e.X, e.Y);
-                string myNodeText = selectedNode.Text;
                 if (selectedNode != null)
                 {
                     try
                     {
                         treeView.SelectedNode = selectedNode;
                     }
-                    catch (Exception myStupidException) { myStupidException = myStupidException; }
+                    catch (Exception) { }
                 }
                 if (e.Button == MouseButtons.Right) 
                 { 
@@ -628,7 +620,7 @@ namespace ThumbTackNS
                     }
                 }
             }
-            catch (Exception myException) { myException = myException; }
+            catch (Exception) { }
         }
 
 
@@ -664,7 +656,7 @@ namespace ThumbTackNS
                     // Delete the actual folders and contents of the removed categories albums.
                     while (reader.Read())
                     {
-                        DirectoryInfo albumDirRemove = new DirectoryInfo(destinationString + "/" + reader.GetString(0).ToString());
+                        DirectoryInfo albumDirRemove = new DirectoryInfo(destinationString + "/" + reader.GetString(0));
                         if (albumDirRemove.Exists) albumDirRemove.Delete(true);
                     }
                     reader.Close();
@@ -787,13 +779,13 @@ namespace ThumbTackNS
             try
             {
                 currentState = false;
-                hCats = new System.Collections.Hashtable();
-                if (catNde.IsExpanded) currentState = true;
-                System.Windows.Forms.TreeNodeCollection existingDow = topNode.Nodes;
-                System.Collections.IEnumerator myEnumerator = existingDow.GetEnumerator();
+                expandedCategories = new System.Collections.Hashtable();
+                if (categoryNode.IsExpanded) currentState = true;
+                System.Windows.Forms.TreeNodeCollection categoryNodes = topNode.Nodes;
+                System.Collections.IEnumerator myEnumerator = categoryNodes.GetEnumerator();
                 while (myEnumerator.MoveNext())
-                    if (((TreeNode)myEnumerator.Current).IsExpanded) hCats.Add(((TreeNode)myEnumerator.Current).Text, true);
-                    else hCats.Add(((TreeNode)myEnumerator.Current).Text, false);
+                    if (((TreeNode)myEnumerator.Current).IsExpanded) expandedCategories.Add(((TreeNode)myEnumerator.Current).Text, true);
+                    else expandedCategories.Add(((TreeNode)myEnumerator.Current).Text, false);
             }
             catch (Exception ) {}
         }
@@ -802,16 +794,16 @@ namespace ThumbTackNS
         {
             try
             {
-                if (currentState) catNde.Expand();
-                else catNde.Collapse();
+                if (currentState) categoryNode.Expand();
+                else categoryNode.Collapse();
 
-                TreeNodeCollection existingDow = topNode.Nodes;
-                System.Collections.IEnumerator myEnumerator = existingDow.GetEnumerator();
+                TreeNodeCollection categoryNodes = topNode.Nodes;
+                System.Collections.IEnumerator myEnumerator = categoryNodes.GetEnumerator();
                 while (myEnumerator.MoveNext())
                 {
                     try
                     {
-                        if (hCats[((TreeNode)myEnumerator.Current).Text].ToString().Equals("True"))
+                        if (expandedCategories[((TreeNode)myEnumerator.Current).Text].ToString().Equals("True"))
                             ((TreeNode)myEnumerator.Current).Expand();
                         else
                             ((TreeNode)myEnumerator.Current).Collapse();
@@ -871,7 +863,7 @@ namespace ThumbTackNS
                 {
                    treeView.DoDragDrop(treeView.SelectedNode.Text, DragDropEffects.Move);
                 }
-                catch (Exception ednd) { ednd = ednd; }
+                catch (Exception) { }
              }
         }
 
@@ -881,7 +873,7 @@ namespace ThumbTackNS
             try 
             {
                 TreeNode targetNode = treeView.GetNodeAt(treeView.PointToClient(new Point(Cursor.Position.X, Cursor.Position.Y)));
-                if (targetNode.Parent.Text.Equals("Photo Album"))
+                if (targetNode.Parent.Text.Equals(currentCollection))
                 {
                      e.Effect = DragDropEffects.Move;
                      destinationCategory = targetNode.Text;
@@ -890,7 +882,7 @@ namespace ThumbTackNS
                     e.Effect = DragDropEffects.None;
                 
             }
-            catch (Exception myEx) { myEx=myEx; }
+            catch (Exception) { }
         }
 
         private void treeView_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
@@ -917,7 +909,7 @@ namespace ThumbTackNS
                     fillTheTree();
                     loadTheTreesState();
                 }
-                catch (Exception myDragEx) { myDragEx = myDragEx; }
+                catch (Exception) { }
             }
         }
 
