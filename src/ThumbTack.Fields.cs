@@ -265,7 +265,7 @@ namespace ThumbTackNS
 		string disabledPreviousIcon;
 		string disabledNextIcon;
 
-		// The settings, as setAllTHeValuesFromDisplay reads them from the display
+		// The settings, as setAllTheValuesFromDisplay reads them from the display
 		bool copyAllFiles;
 		bool isASlideShow;
 		string refreshRate;

@@ -291,7 +291,7 @@ namespace ThumbTackNS
 		}
 
 		private void menuItemSaveTheme_Click(object sender, System.EventArgs e) {
-			if(setAllTHeValuesFromDisplay()){
+			if(setAllTheValuesFromDisplay()){
 				try{
 					buildTheXmlStringFromInputs();
 							if(!xmlLoadData.Equals("")){

@@ -79,11 +79,11 @@ namespace ThumbTackNS
 
 				DirectoryInfo tempDir = new DirectoryInfo(rootDirectory + "/backgrounds");
 				FileInfo[] backgroundNameFiles = tempDir.GetFiles();
-				ArrayList backgroundGifNames = new ArrayList();
+				ArrayList backgroundNames = new ArrayList();
 				for (int i=0; i<backgroundNameFiles.Length; i++)
 					if( backgroundNameFiles[i].Name.Substring( backgroundNameFiles[i].Name.Length-4, 4 ).Equals(".JPG") )
-						backgroundGifNames.Add( backgroundNameFiles[i].Name.Substring( 0, backgroundNameFiles[i].Name.Length-4 ) );
-				comboBoxBackgroundChooser.DataSource = (backgroundGifNames.ToArray());
+						backgroundNames.Add( backgroundNameFiles[i].Name.Substring( 0, backgroundNameFiles[i].Name.Length-4 ) );
+				comboBoxBackgroundChooser.DataSource = (backgroundNames.ToArray());
 			}
 			catch(Exception e)
 			{
@@ -94,8 +94,8 @@ namespace ThumbTackNS
 				axWebBrowser1.Navigate(rootDirectory + "/help/index.html", ref oZero, ref oEmptyString, ref oEmptyString, ref oEmptyString);
 				
 				// Open the connection to the data source
-				string zsConn = "provider=microsoft.jet.oledb.4.0; data source=" + rootDirectory + "/ThumbTackDB.mdb";
-				this.DbConn = new OleDbConnection(zsConn);
+				string connectionString = "provider=microsoft.jet.oledb.4.0; data source=" + rootDirectory + "/ThumbTackDB.mdb";
+				this.DbConn = new OleDbConnection(connectionString);
 
 				this.fillTheLinksCombo(); // Fill the dropDown with the current hyperlinks
 
@@ -185,8 +185,6 @@ namespace ThumbTackNS
 				for(int i=0; i<rootFiles.Length; i++)
 				{
 					string fileName = rootFiles[i].Name;
-					string comboPick = this.comboBoxBackgroundChooser.SelectedItem.ToString();
-					string extension = fileName.Substring( fileName.Length-4, 4 );
 					if( this.checkBoxUseBackPicture.Checked )
 					{
 						if( !fileName.Equals(comboBoxBackgroundChooser.SelectedItem.ToString() + ".JPG") && !fileName.Equals(backgroundPicNameForHTML + ".JPG") && fileName.Substring( fileName.Length-4, 4 ).Equals(".JPG") )
@@ -203,7 +201,6 @@ namespace ThumbTackNS
 				for(int i=0; i<gifFiles.Length; i++)
 				{
 					string fileName = gifFiles[i].Name.Substring(0,2);
-					string iconCode = homeIcon.Substring(0,2);
 					if( !fileName.Equals(homeIcon.Substring(0,2)) )
 						gifFiles[i].Delete();
 				}
@@ -288,7 +285,7 @@ namespace ThumbTackNS
 		/// <summary>
 		/// Set all the settings fields from the values on the display
 		/// </summary>
-		private bool setAllTHeValuesFromDisplay()
+		private bool setAllTheValuesFromDisplay()
 		{
 			int number;
 			foreach( Control numberBox in new Control[] { textBoxThumbSizeWidth, textBoxThumbSizeHeight, textBoxMaxSizeWidth, textBoxMaxSizeHeight, textBoxNumRows, textBoxNumCols, upDownTableBorder, upDownImgBorder, upDownCellSpacing } )
@@ -371,7 +368,7 @@ namespace ThumbTackNS
 			{
 
 			}
-			if(setAllTHeValuesFromDisplay())
+			if(setAllTheValuesFromDisplay())
 			{
 				if( this.sourceString.Equals("") )
 					MessageBox.Show("The source folder hasn't been selected.", "Whoops", MessageBoxButtons.OK, MessageBoxIcon.Information );
@@ -382,9 +379,9 @@ namespace ThumbTackNS
 				else
 				{
 					string albumSubDir = "";
-					DirectoryInfo outputFolder2 = new DirectoryInfo(destinationString);
-					if(!outputFolder2.Exists)
-						outputFolder2.Create();
+					DirectoryInfo outputFolder = new DirectoryInfo(destinationString);
+					if(!outputFolder.Exists)
+						outputFolder.Create();
 
 					this.buttonCheckItOut.Enabled = false;
 
@@ -434,10 +431,10 @@ namespace ThumbTackNS
 				xmlLoadData += "<copyOriginals>" + copyAllFiles.ToString() + "</copyOriginals>";
 				xmlLoadData += "<isASlideShow>" + isASlideShow.ToString() + "</isASlideShow>";
 
-				if(refreshRate.ToString().Equals(""))
+				if(refreshRate.Equals(""))
 					refreshRate = "10";
 
-				xmlLoadData += "<refreshRate>" + refreshRate.ToString() + "</refreshRate>";
+				xmlLoadData += "<refreshRate>" + refreshRate + "</refreshRate>";
 				xmlLoadData += "<maintainThumbRatio>" + maintainThumbRatio.ToString() + "</maintainThumbRatio>";
 
 				if(thumbWidthSize.ToString().Equals(""))
@@ -501,21 +498,21 @@ namespace ThumbTackNS
 					cellSpacingSize = 20;
 				xmlLoadData += "<cellSpacingSize>" + cellSpacingSize.ToString() + "</cellSpacingSize>";
 				
-				xmlLoadData += "<backgroundColorHex>" + backgroundColorHex.ToString() + "</backgroundColorHex>";
-				xmlLoadData += "<fontColorHex>" + fontColorHex.ToString() + "</fontColorHex>";
+				xmlLoadData += "<backgroundColorHex>" + backgroundColorHex + "</backgroundColorHex>";
+				xmlLoadData += "<fontColorHex>" + fontColorHex + "</fontColorHex>";
 
 				if( tableBackgroundColorHex.Equals("") || tableBackgroundColorHex.Equals(null) )
 					tableBackgroundColorHex = "Transparent";
 
-				xmlLoadData += "<tableBackgroundColorHex>" + tableBackgroundColorHex.ToString() + "</tableBackgroundColorHex>";
-				xmlLoadData += "<tableBorderColorHex>" + tableBorderColorHex.ToString() + "</tableBorderColorHex>";
+				xmlLoadData += "<tableBackgroundColorHex>" + tableBackgroundColorHex + "</tableBackgroundColorHex>";
+				xmlLoadData += "<tableBorderColorHex>" + tableBorderColorHex + "</tableBorderColorHex>";
 
-				if( pageNames.ToString().Equals("") )
+				if( pageNames.Equals("") )
 					pageNames = "index";
 
 				xmlLoadData += "<pageNames>" + System.Security.SecurityElement.Escape(pageNames) + "</pageNames>";
 
-				if( pageExtension.ToString().Equals("") )
+				if( pageExtension.Equals("") )
 					pageExtension = ".html";
 
 				xmlLoadData += "<pageExtension>" + System.Security.SecurityElement.Escape(pageExtension) + "</pageExtension>";
@@ -525,10 +522,10 @@ namespace ThumbTackNS
 				xmlLoadData += "<ftpUserName>" + (ftpUserName.Equals("") ? "*" : System.Security.SecurityElement.Escape(ftpUserName)) + "</ftpUserName>";
 				xmlLoadData += "<ftpPassword>*</ftpPassword>";
 
-				if( ftpPort.ToString().Equals("") )
+				if( ftpPort.Equals("") )
 					ftpPort = "21";
 
-				xmlLoadData += "<ftpPort>" + ftpPort.ToString() + "</ftpPort>";
+				xmlLoadData += "<ftpPort>" + ftpPort + "</ftpPort>";
 
 				xmlLoadData += "<obtainEXIFData>" + obtainEXIFData.ToString() + "</obtainEXIFData>";
 
@@ -586,8 +583,7 @@ namespace ThumbTackNS
 				tempDir.Create();
 				for(int i=0; i<gifNames.Length; i++)
 				{
-					string test = rootDirectory + "/gifs/" + gifNames[i] + ".gif";
-					FileInfo curGifFile = new FileInfo(test);
+					FileInfo curGifFile = new FileInfo(rootDirectory + "/gifs/" + gifNames[i] + ".gif");
 					curGifFile.CopyTo(destinationString+"/gifs/" + gifNames[i] + ".gif", true);
 				}
 				FileInfo curLogoImage = new FileInfo(rootDirectory + "/thumbTack.gif");
