@@ -37,7 +37,7 @@ namespace ThumbTackNS
 		private System.Collections.ArrayList filesToDelete;
 		
 		private System.IO.FileInfo currentFileInfo;
-		private System.IO.DirectoryInfo myInfo;
+		private System.IO.DirectoryInfo photoDirectory;
 		private System.Windows.Forms.GroupBox groupBox1;
 		private System.Windows.Forms.RadioButton radioButtonCenter;
 		private System.Windows.Forms.RadioButton radioButtonNormal;
@@ -93,12 +93,12 @@ namespace ThumbTackNS
 				labelOldName.Text = "Click Open to begin.";
 				createTheToolTips();
 
-				FileInfo temp = new FileInfo("QuikRename.jpg");
+				FileInfo logoFile = new FileInfo("QuikRename.jpg");
 
-				rootDirectory = temp.DirectoryName.ToString();
-				int backslashIndex = rootDirectory.IndexOf(Path.DirectorySeparatorChar,0);
+				rootDirectory = logoFile.DirectoryName;
+				int separatorIndex = rootDirectory.IndexOf(Path.DirectorySeparatorChar,0);
 
-				root = rootDirectory.Substring(0,backslashIndex);
+				root = rootDirectory.Substring(0,separatorIndex);
 
 				//set the browser starting page
 				setBrowserPage(root);
@@ -550,8 +550,8 @@ namespace ThumbTackNS
 			{
 				ArrayList photos = new ArrayList();
 
-				myInfo = new DirectoryInfo(pathForPics);
-				allFilesFromDir = myInfo.GetFiles();
+				photoDirectory = new DirectoryInfo(pathForPics);
+				allFilesFromDir = photoDirectory.GetFiles();
 
 				Hashtable htExt = new Hashtable();
 			
@@ -929,11 +929,9 @@ namespace ThumbTackNS
 			object	nilobj		= new object();
 			object	nilstr		= new object();
 
-			string myHomePage = address;
-
 			try 
 			{
-				axWebBrowser1.Navigate(myHomePage, ref nilobj, ref nilstr, ref nilstr, ref nilstr);
+				axWebBrowser1.Navigate(address, ref nilobj, ref nilstr, ref nilstr, ref nilstr);
 			}
 			catch (Exception ex) 
 			{
@@ -943,16 +941,11 @@ namespace ThumbTackNS
 
 		private bool IsPrinterEnabled() 
 		{
-			int iOLECMDF_SUPPORTED = 0x1; // Indicates that the command is
-										// supported by the object.
-			int iOLECMDF_ENABLED = 0x2; // Indicates that the command is supported
-									// by the object and currently enabled.
-
 			int iStatus;
 			bool retValue;
 
-			iStatus = (int)axWebBrowser1.QueryStatusWB((SHDocVw.OLECMDID)SHDocVw.OLECMDID.OLECMDID_PRINT); // Check the Web browser control's status.
-			if ( (iStatus & iOLECMDF_ENABLED) == 0 ) // If the enabled bit is not set, printing is not available.
+			iStatus = (int)axWebBrowser1.QueryStatusWB(SHDocVw.OLECMDID.OLECMDID_PRINT); // Check the Web browser control's status.
+			if ( (iStatus & (int)SHDocVw.OLECMDF.OLECMDF_ENABLED) == 0 ) // If the enabled bit is not set, printing is not available.
 				retValue = false;
 			else
 				retValue = true;
@@ -964,16 +957,12 @@ namespace ThumbTackNS
 		{
 			object nilobj="";
 
-			SHDocVw.OLECMDID OLECMDID_PRINT = SHDocVw.OLECMDID.OLECMDID_PRINT;
-			SHDocVw.OLECMDEXECOPT OLECMDEXECOPT_PROMPTUSER = SHDocVw.OLECMDEXECOPT.OLECMDEXECOPT_PROMPTUSER;
-			SHDocVw.OLECMDEXECOPT OLECMDEXECOPT_DONTPROMPTUSER = SHDocVw.OLECMDEXECOPT.OLECMDEXECOPT_DONTPROMPTUSER;
-
 			// First make sure we have something to print.
 			if ( IsPrinterEnabled() == false )
 				return; // Exit if printing is not available.
 
 			// Print it with the prompt version
-			axWebBrowser1.ExecWB(OLECMDID_PRINT, OLECMDEXECOPT_PROMPTUSER, ref nilobj, ref nilobj);
+			axWebBrowser1.ExecWB(SHDocVw.OLECMDID.OLECMDID_PRINT, SHDocVw.OLECMDEXECOPT.OLECMDEXECOPT_PROMPTUSER, ref nilobj, ref nilobj);
 
 		}
 
@@ -1071,7 +1060,7 @@ namespace ThumbTackNS
 				Cursor.Current = Cursors.Default;
 				
 				// Read the current URL into the address text box
-				string str = ((object) e.uRL).ToString();
+				string str = e.uRL.ToString();
 
 				textBoxAddress.Text = str;
 
