@@ -838,18 +838,18 @@ namespace ThumbTackNS
 
         private void buttonToggleAll_Click(object sender, System.EventArgs e)
         {
-            if (toggleBoth) treeView.ExpandAll();
+            if (toggleAll) treeView.ExpandAll();
             else treeView.CollapseAll();
-            toggleBoth = !toggleBoth;
+            toggleAll = !toggleAll;
         }
 
         private void buttonToggleCats_Click(object sender, System.EventArgs e)
         {
             IEnumerator myEnumerator = topNode.Nodes.GetEnumerator();
             while (myEnumerator.MoveNext())
-                if (toggleBoth2) ((TreeNode)myEnumerator.Current).Expand();
+                if (toggleCategories) ((TreeNode)myEnumerator.Current).Expand();
                 else ((TreeNode)myEnumerator.Current).Collapse();
-            toggleBoth2 = !toggleBoth2;
+            toggleCategories = !toggleCategories;
         }
         #endregion THUMB TACK ORGANIZER CODE
 

@@ -253,11 +253,11 @@ namespace ThumbTackNS
 			{
 				try
 				{
-					int height = (int)((int.Parse(textBoxMaxSizeWidth.Text))/1.3333);
-					textBoxMaxSizeHeight.Text = height.ToString(); 
+					int slideHeight = (int)((int.Parse(textBoxMaxSizeWidth.Text))/1.3333);
+					textBoxMaxSizeHeight.Text = slideHeight.ToString(); 
 
-					int height2 = (int)((int.Parse(textBoxThumbSizeWidth.Text))/1.3333);
-					textBoxThumbSizeHeight.Text = height2.ToString(); 
+					int thumbHeight = (int)((int.Parse(textBoxThumbSizeWidth.Text))/1.3333);
+					textBoxThumbSizeHeight.Text = thumbHeight.ToString(); 
 
 				}
 				catch(Exception ai)

@@ -276,11 +276,11 @@ namespace ThumbTackNS
 				}
 				loadDialog.setComboValues(fileNames);
 				if(loadDialog.ShowDialog()==DialogResult.OK){
-					String s = loadDialog.getSelectedProfile();
-					if(loadSettingsFromXML(s))
-						this.Text = "  ThumbTack - "+s+" Theme";
+					String themeName = loadDialog.getSelectedProfile();
+					if(loadSettingsFromXML(themeName))
+						this.Text = "  ThumbTack - "+themeName+" Theme";
 					else
-						MessageBox.Show("The theme "+s+" could not be loaded.", "Whoops", MessageBoxButtons.OK, MessageBoxIcon.Information);
+						MessageBox.Show("The theme "+themeName+" could not be loaded.", "Whoops", MessageBoxButtons.OK, MessageBoxIcon.Information);
 					runTheProgressBar();
 					tabs.SelectedIndex=1;
 				}
@@ -324,8 +324,8 @@ namespace ThumbTackNS
 				}
 				deleteDialog.setComboValues(fileNames);
 				if(deleteDialog.ShowDialog()==DialogResult.OK){
-					String s = deleteDialog.getSelectedProfile();
-					FileInfo fileToDelete = new FileInfo(rootDirectory+"/xmlProfiles/"+s+".xml");
+					String themeName = deleteDialog.getSelectedProfile();
+					FileInfo fileToDelete = new FileInfo(rootDirectory+"/xmlProfiles/"+themeName+".xml");
 					fileToDelete.Delete();
 					runTheProgressBar();
 				}

@@ -44,8 +44,8 @@ namespace ThumbTackNS
 		ArrayList categories = new ArrayList(); // An arraylist meant to hold the categories
 		Hashtable albumNameToStartPage = new Hashtable(); // A Hashtable matching Album names to starterpages
 
-		bool toggleBoth = true;
-		bool toggleBoth2 = true;
+		bool toggleAll = true;
+		bool toggleCategories = true;
 
 		public ThumbTack()
 		{
@@ -596,7 +596,7 @@ namespace ThumbTackNS
 		/// <summary>
 		/// Breaks up the comments into a more readable format
 		/// </summary>
-		/// <param name="commentsIn">The string of EXIF data to be formatted</param>
+		/// <param name="commentsIn">The comments typed for a photo</param>
 		/// <returns>The formatted comments</returns>
 		private string formatComments(string commentsIn)
 		{
