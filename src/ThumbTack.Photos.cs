@@ -204,7 +204,7 @@ namespace ThumbTackNS
                         if (this.maintainThumbRatio == true)
                         {
                             // First find thumb ratio
-                            double thumbRatio = (double)originalImage.Width / (double)this.thumbWidthSize;
+                            double thumbRatio = (double)originalImage.Width / this.thumbWidthSize;
                             int scaledHeight = (int)System.Math.Round(originalImage.Height / thumbRatio, 0);
                             thumbNail = originalImage.GetThumbnailImage(this.thumbWidthSize, scaledHeight, myCallback, IntPtr.Zero);
                         }
@@ -331,7 +331,7 @@ namespace ThumbTackNS
                                 if (this.maintainThumbRatio == true)
                                 {
                                     // First find thumb ratio
-                                    double thumbRatio = (double)originalImage.Width / (double)this.maxSlideWidth;
+                                    double thumbRatio = (double)originalImage.Width / this.maxSlideWidth;
                                     // Then apply thumb ratio to the height as well
                                     int scaledHeight = (int)System.Math.Round(originalImage.Height / thumbRatio, 0);
                                     Bitmap scaledImage = new System.Drawing.Bitmap(originalImage, this.maxSlideWidth, scaledHeight);
