@@ -310,7 +310,6 @@ namespace ThumbTackNS
 		Color tableBorderColor;
 
 		// The organizer tree
-		TreeNodeCollection treeNodes;
 		TreeNode categoryNode;
 		Hashtable expandedCategories;
 		bool currentState;

@@ -441,7 +441,6 @@ namespace ThumbTackNS
         private void fillTheTree()
         {
             topNode.ImageIndex = 0;
-            treeNodes = treeView.Nodes;
             try { DbConn.Close(); }
             catch (Exception ) { }
 
@@ -500,7 +499,7 @@ namespace ThumbTackNS
                     oleReader.Close();
                     topNode.Nodes.Add(categoryNode);
                 }
-                treeNodes.Add(topNode);
+                treeView.Nodes.Add(topNode);
                 topNode.Expand();
                 DbConn.Close();
             }
